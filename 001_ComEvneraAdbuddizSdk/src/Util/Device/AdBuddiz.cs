@@ -1,0 +1,475 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Evnera.Adbuddiz.Sdk.Util.Device
+{
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.evnera.adbuddiz.sdk.util.device']/class[@name='ABScreenHelper']"
+	[global::Android.Runtime.Register ("com/evnera/adbuddiz/sdk/util/device/ABScreenHelper", DoNotGenerateAcw=true)]
+	public class ABScreenHelper : global::Java.Lang.Object {
+
+		/// <summary>
+		/// Lazily filled by FindClass through the ref parameter on first use of class_ref, then
+		/// reused on later calls.
+		/// </summary>
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				// FindClass stores the resolved class in java_class_handle the first time and
+				// returns the cached handle afterwards, so every static member below shares one
+				// lookup.
+				return JNIEnv.FindClass ("com/evnera/adbuddiz/sdk/util/device/ABScreenHelper", ref java_class_handle);
+			}
+		}
+
+		/// <summary>
+		/// The runtime compares the actual Java class with this class and ThresholdType to decide
+		/// whether a call must go through the managed override or can use the Java method directly.
+		/// </summary>
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (ABScreenHelper); }
+		}
+
+		/// <summary>
+		/// Used by the runtime to wrap an existing Java instance; transfer says whether this
+		/// wrapper takes over the reference or only borrows it.
+		/// </summary>
+		protected ABScreenHelper (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		static IntPtr id_a;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk.util.device']/class[@name='ABScreenHelper']/method[@name='a' and count(parameter)=0]"
+		[Register ("a", "()Lcom/evnera/adbuddiz/sdk/util/device/ABScreenHelper$AssetType;", "")]
+		public static unsafe ABScreenHelper.AssetType A ()
+		{
+			// The method ID is looked up on first call only and then reused; IDs stay valid as
+			// long as the class stays loaded.
+			if (id_a == IntPtr.Zero)
+				id_a = JNIEnv.GetStaticMethodID (class_ref, "a", "()Lcom/evnera/adbuddiz/sdk/util/device/ABScreenHelper$AssetType;");
+			// The returned enum constant arrives as a local ref that the wrapper takes over and
+			// releases.
+			return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Util.Device.ABScreenHelper.AssetType> (JNIEnv.CallStaticObjectMethod  (class_ref, id_a), JniHandleOwnership.TransferLocalRef);
+		}
+
+		static IntPtr id_a_Landroid_content_Context_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk.util.device']/class[@name='ABScreenHelper']/method[@name='a' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+		[Register ("a", "(Landroid/content/Context;)F", "")]
+		public static unsafe float A (global::Android.Content.Context p0)
+		{
+			if (id_a_Landroid_content_Context_ == IntPtr.Zero)
+				id_a_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "a", "(Landroid/content/Context;)F");
+			try {
+				// JValue storage is stack-allocated, so the argument array exists only for this
+				// call and needs no freeing; the empty finally block releases nothing.
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				return JNIEnv.CallStaticFloatMethod  (class_ref, id_a_Landroid_content_Context_, __args);
+			} finally {
+			}
+		}
+
+		static IntPtr id_b_Landroid_content_Context_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk.util.device']/class[@name='ABScreenHelper']/method[@name='b' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+		[Register ("b", "(Landroid/content/Context;)Z", "")]
+		public static unsafe bool B (global::Android.Content.Context p0)
+		{
+			if (id_b_Landroid_content_Context_ == IntPtr.Zero)
+				id_b_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "b", "(Landroid/content/Context;)Z");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				return JNIEnv.CallStaticBooleanMethod  (class_ref, id_b_Landroid_content_Context_, __args);
+			} finally {
+			}
+		}
+
+		static IntPtr id_c_Landroid_content_Context_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk.util.device']/class[@name='ABScreenHelper']/method[@name='c' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+		[Register ("c", "(Landroid/content/Context;)F", "")]
+		public static unsafe float C (global::Android.Content.Context p0)
+		{
+			if (id_c_Landroid_content_Context_ == IntPtr.Zero)
+				id_c_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "c", "(Landroid/content/Context;)F");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				return JNIEnv.CallStaticFloatMethod  (class_ref, id_c_Landroid_content_Context_, __args);
+			} finally {
+			}
+		}
+
+		// Metadata.xml XPath class reference: path="/api/package[@name='com.evnera.adbuddiz.sdk.util.device']/class[@name='ABScreenHelper$AssetType']"
+		[global::Android.Runtime.Register ("com/evnera/adbuddiz/sdk/util/device/ABScreenHelper$AssetType", DoNotGenerateAcw=true)]
+		public sealed class AssetType : global::Java.Lang.Enum {
+
+			static IntPtr PHONE_jfieldId;
+
+			// Metadata.xml XPath field reference: path="/api/package[@name='com.evnera.adbuddiz.sdk.util.device']/class[@name='ABScreenHelper$AssetType']/field[@name='PHONE']"
+			[Register ("PHONE")]
+			public static global::Com.Evnera.Adbuddiz.Sdk.Util.Device.ABScreenHelper.AssetType Phone {
+				get {
+					if (PHONE_jfieldId == IntPtr.Zero)
+						PHONE_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "PHONE", "Lcom/evnera/adbuddiz/sdk/util/device/ABScreenHelper$AssetType;");
+					// GetStaticObjectField returns a new local ref; TransferLocalRef hands it to
+					// the wrapper, which deletes it, so the caller must not release it again.
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, PHONE_jfieldId);
+					return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Util.Device.ABScreenHelper.AssetType> (__ret, JniHandleOwnership.TransferLocalRef);
+				}
+				set {
+					if (PHONE_jfieldId == IntPtr.Zero)
+						PHONE_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "PHONE", "Lcom/evnera/adbuddiz/sdk/util/device/ABScreenHelper$AssetType;");
+					// The managed value is turned into a fresh local ref for SetStaticField; the
+					// finally block deletes it even if the set throws, so repeated sets do not
+					// exhaust the local reference table.
+					IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+					try {
+						JNIEnv.SetStaticField (class_ref, PHONE_jfieldId, native_value);
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
+				}
+			}
+
+			static IntPtr TABLET_jfieldId;
+
+			// Metadata.xml XPath field reference: path="/api/package[@name='com.evnera.adbuddiz.sdk.util.device']/class[@name='ABScreenHelper$AssetType']/field[@name='TABLET']"
+			[Register ("TABLET")]
+			public static global::Com.Evnera.Adbuddiz.Sdk.Util.Device.ABScreenHelper.AssetType Tablet {
+				get {
+					if (TABLET_jfieldId == IntPtr.Zero)
+						TABLET_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "TABLET", "Lcom/evnera/adbuddiz/sdk/util/device/ABScreenHelper$AssetType;");
+					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, TABLET_jfieldId);
+					return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Util.Device.ABScreenHelper.AssetType> (__ret, JniHandleOwnership.TransferLocalRef);
+				}
+				set {
+					if (TABLET_jfieldId == IntPtr.Zero)
+						TABLET_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "TABLET", "Lcom/evnera/adbuddiz/sdk/util/device/ABScreenHelper$AssetType;");
+					IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+					try {
+						JNIEnv.SetStaticField (class_ref, TABLET_jfieldId, native_value);
+					} finally {
+						JNIEnv.DeleteLocalRef (native_value);
+					}
+				}
+			}
+
+			internal static IntPtr java_class_handle;
+			internal static IntPtr class_ref {
+				get {
+					return JNIEnv.FindClass ("com/evnera/adbuddiz/sdk/util/device/ABScreenHelper$AssetType", ref java_class_handle);
+				}
+			}
+
+			protected override IntPtr ThresholdClass {
+				get { return class_ref; }
+			}
+
+			protected override global::System.Type ThresholdType {
+				get { return typeof (ABScreenHelper.AssetType); }
+			}
+
+			/// <summary>
+			/// Only the runtime constructs instances, by wrapping existing Java enum constants;
+			/// managed code obtains them via Phone, Tablet, ValueOf or Values.
+			/// </summary>
+			internal AssetType (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+			static IntPtr id_getCode;
+			public string Code {
+				// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk.util.device']/class[@name='ABScreenHelper$AssetType']/method[@name='getCode' and count(parameter)=0]"
+				[Register ("getCode", "()Ljava/lang/String;", "GetGetCodeHandler")]
+				get {
+					if (id_getCode == IntPtr.Zero)
+						id_getCode = JNIEnv.GetMethodID (class_ref, "getCode", "()Ljava/lang/String;");
+					// The returned Java string is converted to a managed string and its local ref
+					// released; a null Java result yields null.
+					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getCode), JniHandleOwnership.TransferLocalRef);
+				}
+			}
+
+			static IntPtr id_valueOf_Ljava_lang_String_;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk.util.device']/class[@name='ABScreenHelper$AssetType']/method[@name='valueOf' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+			[Register ("valueOf", "(Ljava/lang/String;)Lcom/evnera/adbuddiz/sdk/util/device/ABScreenHelper$AssetType;", "")]
+			public static unsafe global::Com.Evnera.Adbuddiz.Sdk.Util.Device.ABScreenHelper.AssetType ValueOf (string p0)
+			{
+				if (id_valueOf_Ljava_lang_String_ == IntPtr.Zero)
+					id_valueOf_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "valueOf", "(Ljava/lang/String;)Lcom/evnera/adbuddiz/sdk/util/device/ABScreenHelper$AssetType;");
+				// NewString creates a Java string as a local ref that valueOf only borrows; it is
+				// deleted in finally whether or not the lookup throws.
+				IntPtr native_p0 = JNIEnv.NewString (p0);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_p0);
+					// The result is wrapped before the argument string is deleted, so the returned
+					// handle is taken over while it is still valid.
+					global::Com.Evnera.Adbuddiz.Sdk.Util.Device.ABScreenHelper.AssetType __ret = global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Util.Device.ABScreenHelper.AssetType> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+					return __ret;
+				} finally {
+					JNIEnv.DeleteLocalRef (native_p0);
+				}
+			}
+
+			static IntPtr id_values;
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk.util.device']/class[@name='ABScreenHelper$AssetType']/method[@name='values' and count(parameter)=0]"
+			[Register ("values", "()[Lcom/evnera/adbuddiz/sdk/util/device/ABScreenHelper$AssetType;", "")]
+			public static unsafe global::Com.Evnera.Adbuddiz.Sdk.Util.Device.ABScreenHelper.AssetType[] Values ()
+			{
+				if (id_values == IntPtr.Zero)
+					id_values = JNIEnv.GetStaticMethodID (class_ref, "values", "()[Lcom/evnera/adbuddiz/sdk/util/device/ABScreenHelper$AssetType;");
+				// GetArray copies the Java array into a managed array and takes over the returned
+				// local ref; the cast holds because the element type is passed explicitly.
+				return (global::Com.Evnera.Adbuddiz.Sdk.Util.Device.ABScreenHelper.AssetType[]) JNIEnv.GetArray (JNIEnv.CallStaticObjectMethod  (class_ref, id_values), JniHandleOwnership.TransferLocalRef, typeof (global::Com.Evnera.Adbuddiz.Sdk.Util.Device.ABScreenHelper.AssetType));
+			}
+		}
+	}
+}
+
+namespace Java.Interop
+{
+	internal class __TypeRegistrations {
+
+		public static void RegisterPackages ()
+		{
+			// Both arrays are empty, so no package mappings are registered here and type lookup
+			// goes through the default registrations.
+			TypeManager.RegisterPackages (new string [0], new global::System.Converter<string, global::System.Type> [0]);
+		}
+
+		static global::System.Type Lookup (string[] mappings, string javaType)
+		{
+			// Returns null when javaType has no entry in mappings; that null is passed on rather
+			// than throwing.
+			string managedType = TypeManager.LookupTypeMapping (mappings, javaType);
+			if (managedType == null)
+				return null;
+			// Type.GetType also yields null if the mapped name cannot be loaded, so callers must
+			// handle null from either step.
+			return global::System.Type.GetType (managedType);
+		}
+	}
+}
+
+namespace Com.Evnera.Adbuddiz.Sdk
+{
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.evnera.adbuddiz.sdk']/interface[@name='AdBuddizDelegate']"
+	[global::Android.Runtime.Register ("com/evnera/adbuddiz/sdk/AdBuddizDelegate", "", "Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegateInvoker")]
+	public interface IAdBuddizDelegate : global::Android.Runtime.IJavaObject, IDisposable {
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk']/interface[@name='AdBuddizDelegate']/method[@name='didCacheAd' and count(parameter)=0]"
+		[Register ("didCacheAd", "()V", "GetDidCacheAdHandler:Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegateInvoker, adBuddizBindings")]
+		void DidCacheAd ();
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk']/interface[@name='AdBuddizDelegate']/method[@name='didClick' and count(parameter)=0]"
+		[Register ("didClick", "()V", "GetDidClickHandler:Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegateInvoker, adBuddizBindings")]
+		void DidClick ();
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk']/interface[@name='AdBuddizDelegate']/method[@name='didFailToShowAd' and count(parameter)=1 and parameter[1][@type='com.evnera.adbuddiz.sdk.AdBuddizError']]"
+		[Register ("didFailToShowAd", "(Lcom/evnera/adbuddiz/sdk/AdBuddizError;)V", "GetDidFailToShowAd_Lcom_evnera_adbuddiz_sdk_AdBuddizError_Handler:Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegateInvoker, adBuddizBindings")]
+		void DidFailToShowAd (global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError p0);
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk']/interface[@name='AdBuddizDelegate']/method[@name='didHideAd' and count(parameter)=0]"
+		[Register ("didHideAd", "()V", "GetDidHideAdHandler:Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegateInvoker, adBuddizBindings")]
+		void DidHideAd ();
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk']/interface[@name='AdBuddizDelegate']/method[@name='didShowAd' and count(parameter)=0]"
+		[Register ("didShowAd", "()V", "GetDidShowAdHandler:Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegateInvoker, adBuddizBindings")]
+		void DidShowAd ();
+	}
+
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.evnera.adbuddiz.sdk']/interface[@name='AdBuddizDelegate']"
+	[global::Android.Runtime.Register ("com/evnera/adbuddiz/sdk/AdBuddizDelegate", DoNotGenerateAcw=true)]
+	internal class IAdBuddizDelegateInvoker : global::Java.Lang.Object, IAdBuddizDelegate {
+
+		/// <summary>
+		/// Holds a global ref to the runtime class of the wrapped object; it is non-zero from
+		/// construction until Dispose.
+		/// </summary>
+		IntPtr class_ref;
+
+		public static IAdBuddizDelegate GetObject (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return global::Java.Lang.Object.GetObject<IAdBuddizDelegate> (handle, transfer);
+		}
+
+		/// <summary>
+		/// This field is initialized but ThresholdClass returns the per-instance class_ref instead.
+		/// </summary>
+		static IntPtr java_class_ref = JNIEnv.FindClass ("com/evnera/adbuddiz/sdk/AdBuddizDelegate");
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (IAdBuddizDelegateInvoker); }
+		}
+
+		public IAdBuddizDelegateInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)
+		{
+			// GetObjectClass gives the runtime class of the wrapped object, not the interface, so
+			// method IDs are resolved against whatever Java class implements AdBuddizDelegate.
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
+			// The class reference must outlive this call and be reused by every later GetMethodID,
+			// so it is promoted to a global ref; a local ref would become invalid once the
+			// constructor returns to Java.
+			class_ref = JNIEnv.NewGlobalRef (local_ref);
+			// The local ref is released right away because the global ref now keeps the class
+			// alive; keeping both would leak a local slot per invoker created.
+			JNIEnv.DeleteLocalRef (local_ref);
+		}
+
+		/// <summary>
+		/// Disposal releases the global class ref taken in the constructor before the base releases
+		/// the object handle; after this the cached method IDs must not be used.
+		/// </summary>
+		protected override void Dispose (bool disposing)
+		{
+			if (class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (class_ref);
+			// Zeroing the field makes a second Dispose call skip DeleteGlobalRef, so the same
+			// global ref is never deleted twice.
+			class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
+		/// <summary>
+		/// Method IDs are cached per instance rather than statically because each invoker may wrap
+		/// a different implementing class, and IDs are resolved against that class.
+		/// </summary>
+		IntPtr id_didCacheAd;
+		IntPtr id_didClick;
+		IntPtr id_didFailToShowAd_Lcom_evnera_adbuddiz_sdk_AdBuddizError_;
+		IntPtr id_didHideAd;
+		IntPtr id_didShowAd;
+#pragma warning disable 0169
+		static Delegate cb_didCacheAd;
+		static Delegate GetDidCacheAdHandler ()
+		{
+			// The delegate is created once and kept in a static field so the runtime can register
+			// it as the native entry point and the garbage collector cannot reclaim it while Java
+			// may still call it.
+			if (cb_didCacheAd == null)
+				cb_didCacheAd = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr>) n_DidCacheAd);
+			return cb_didCacheAd;
+		}
+
+		/// <summary>
+		/// Entry point Java calls for didCacheAd; it resolves the managed object behind
+		/// native__this and forwards the call to that object.
+		/// </summary>
+		static void n_DidCacheAd (IntPtr jnienv, IntPtr native__this)
+		{
+			// DoNotTransfer is used because the JNI runtime owns native__this during the callback;
+			// taking ownership would delete a reference Java still expects to be valid.
+			global::Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegate __this = global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegate> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			__this.DidCacheAd ();
+		}
+
+		static Delegate cb_didClick;
+		static Delegate GetDidClickHandler ()
+		{
+			if (cb_didClick == null)
+				cb_didClick = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr>) n_DidClick);
+			return cb_didClick;
+		}
+
+		static void n_DidClick (IntPtr jnienv, IntPtr native__this)
+		{
+			global::Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegate __this = global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegate> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			__this.DidClick ();
+		}
+
+		static Delegate cb_didFailToShowAd_Lcom_evnera_adbuddiz_sdk_AdBuddizError_;
+		static Delegate GetDidFailToShowAd_Lcom_evnera_adbuddiz_sdk_AdBuddizError_Handler ()
+		{
+			if (cb_didFailToShowAd_Lcom_evnera_adbuddiz_sdk_AdBuddizError_ == null)
+				cb_didFailToShowAd_Lcom_evnera_adbuddiz_sdk_AdBuddizError_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_DidFailToShowAd_Lcom_evnera_adbuddiz_sdk_AdBuddizError_);
+			return cb_didFailToShowAd_Lcom_evnera_adbuddiz_sdk_AdBuddizError_;
+		}
+
+		static void n_DidFailToShowAd_Lcom_evnera_adbuddiz_sdk_AdBuddizError_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			global::Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegate __this = global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegate> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			// The error argument is also borrowed from the caller's frame, so it is wrapped
+			// without transferring ownership.
+			global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError p0 = global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.DidFailToShowAd (p0);
+		}
+
+		static Delegate cb_didHideAd;
+		static Delegate GetDidHideAdHandler ()
+		{
+			if (cb_didHideAd == null)
+				cb_didHideAd = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr>) n_DidHideAd);
+			return cb_didHideAd;
+		}
+
+		static void n_DidHideAd (IntPtr jnienv, IntPtr native__this)
+		{
+			global::Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegate __this = global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegate> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			__this.DidHideAd ();
+		}
+
+		static Delegate cb_didShowAd;
+		static Delegate GetDidShowAdHandler ()
+		{
+			if (cb_didShowAd == null)
+				cb_didShowAd = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr>) n_DidShowAd);
+			return cb_didShowAd;
+		}
+
+		static void n_DidShowAd (IntPtr jnienv, IntPtr native__this)
+		{
+			global::Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegate __this = global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegate> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			__this.DidShowAd ();
+		}
+#pragma warning restore 0169
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk']/interface[@name='AdBuddizDelegate']/method[@name='didCacheAd' and count(parameter)=0]"
+		public void DidCacheAd ()
+		{
+			if (id_didCacheAd == IntPtr.Zero)
+				id_didCacheAd = JNIEnv.GetMethodID (class_ref, "didCacheAd", "()V");
+			JNIEnv.CallVoidMethod (Handle, id_didCacheAd);
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk']/interface[@name='AdBuddizDelegate']/method[@name='didClick' and count(parameter)=0]"
+		public void DidClick ()
+		{
+			if (id_didClick == IntPtr.Zero)
+				id_didClick = JNIEnv.GetMethodID (class_ref, "didClick", "()V");
+			JNIEnv.CallVoidMethod (Handle, id_didClick);
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk']/interface[@name='AdBuddizDelegate']/method[@name='didFailToShowAd' and count(parameter)=1 and parameter[1][@type='com.evnera.adbuddiz.sdk.AdBuddizError']]"
+		public unsafe void DidFailToShowAd (global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError p0)
+		{
+			if (id_didFailToShowAd_Lcom_evnera_adbuddiz_sdk_AdBuddizError_ == IntPtr.Zero)
+				id_didFailToShowAd_Lcom_evnera_adbuddiz_sdk_AdBuddizError_ = JNIEnv.GetMethodID (class_ref, "didFailToShowAd", "(Lcom/evnera/adbuddiz/sdk/AdBuddizError;)V");
+			// The single argument lives on the stack only for the duration of the call, so no
+			// cleanup block is needed here.
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod  (Handle, id_didFailToShowAd_Lcom_evnera_adbuddiz_sdk_AdBuddizError_, __args);
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk']/interface[@name='AdBuddizDelegate']/method[@name='didHideAd' and count(parameter)=0]"
+		public void DidHideAd ()
+		{
+			if (id_didHideAd == IntPtr.Zero)
+				id_didHideAd = JNIEnv.GetMethodID (class_ref, "didHideAd", "()V");
+			JNIEnv.CallVoidMethod (Handle, id_didHideAd);
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk']/interface[@name='AdBuddizDelegate']/method[@name='didShowAd' and count(parameter)=0]"
+		public void DidShowAd ()
+		{
+			if (id_didShowAd == IntPtr.Zero)
+				id_didShowAd = JNIEnv.GetMethodID (class_ref, "didShowAd", "()V");
+			JNIEnv.CallVoidMethod (Handle, id_didShowAd);
+		}
+	}
+
+}

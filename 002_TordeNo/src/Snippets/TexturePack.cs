@@ -1,0 +1,152 @@
+using System;
+using System.IO;
+using System.Xml.Serialization;
+using System.Diagnostics;
+using System.Linq;
+using System.Xml.Linq;
+using System.Collections.Generic;
+using System.Text;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Storage;
+
+namespace Snippets {
+	/************************************************************************/
+	[DebuggerDisplay("{name} {rect}")]
+	public class AtlasInfo {
+		public TexturePack	texturePack;
+		public string		name;
+		public Rectangle	rect;
+		public Rectangle	originalRect;
+	}
+
+	/************************************************************************/
+	public class TexturePack {
+		/// <summary>
+		/// This stays null until initialize runs, and the lookups below need it set.
+		/// </summary>
+		private AtlasInfo[]	spriteArray = null;
+		public Texture2D tex = null;
+
+		/*******************************************************************/
+		public TexturePack() {
+		}
+
+		/// <summary>
+		/// A call with only fn binds to the one-argument constructor below, so a texture is loaded
+		/// only when texFn is passed.
+		/// </summary>
+		public TexturePack(string fn, string texFn=null) {
+			initialize(fn, texFn);
+		}
+
+		public TexturePack(string fn) {
+			initialize(fn);
+		}
+
+
+		/*******************************************************************/
+		public void initialize (string fn, string texFn) {
+			initialize(fn);
+			// When texFn is null, tex is left unchanged.
+			if(texFn!=null)
+				tex = Tools.safeLoadTexture2D(texFn);
+		}
+
+		public void initialize(string fn) {
+
+			List<AtlasInfo> spriteList = new List<AtlasInfo>();
+			try {
+				// fn must name a content file. A missing file is turned into an exception so it
+				// takes the same fatal-error path as a parse failure.
+				MemoryStream ms = FileIO.readContentFile(fn);
+				if(ms==null) {
+					throw new FileNotFoundException(fn);
+				}
+				
+				byte[] mypaytostream = ms.ToArray();
+				String s = Encoding.UTF8.GetString(mypaytostream, 0, mypaytostream.Length);
+				
+				XDocument mydocument = XDocument.Parse(s);
+				
+				// Only sprite elements inside a TextureAtlas element are read, at any depth.
+				IEnumerable<XElement> atlas = mydocument.Descendants("TextureAtlas");
+				IEnumerable<XElement> sprites = atlas.Descendants("sprite");
+
+				AtlasInfo spriteProperties;
+
+				foreach(XElement stuff in sprites) {
+					spriteProperties = new AtlasInfo();
+					spriteProperties.texturePack = this;
+					// The n, x, y, w and h attributes are required. If one is absent, Attribute
+					// returns null, the Value access throws, and the whole load ends.
+					spriteProperties.name = stuff.Attribute("n").Value.ToString();	// String is used as a XML attribute for containing the name of the information.
+
+					spriteProperties.rect = new Rectangle();	// String is used as a XML attribute for containing the x value of the information.
+					spriteProperties.rect.X = cpp.atoi(stuff.Attribute("x").Value.ToString());
+					spriteProperties.rect.Y = cpp.atoi(stuff.Attribute("y").Value.ToString());		// String  Used as a XML attribute for containing the y value of the information.
+					spriteProperties.rect.Width = cpp.atoi(stuff.Attribute("w").Value.ToString());	// String is Used as a XML attribute for containing the width value of the information.
+					spriteProperties.rect.Height = cpp.atoi(stuff.Attribute("h").Value.ToString());	// String is Used as a XML attribute for containing the height value of the information.
+
+					spriteProperties.originalRect = new Rectangle();	// String is used as a XML attribute for containing the unTrimmed X value of the information.
+					// Only oX is checked, so when it is present, oY, oW and oH must be present
+					// too.
+					if(stuff.Attribute("oX")!=null) {
+						spriteProperties.originalRect.X = cpp.atoi(stuff.Attribute("oX").Value.ToString());
+						spriteProperties.originalRect.Y = cpp.atoi(stuff.Attribute("oY").Value.ToString());		// String used as a XML attribute for containing the unTrimmed Y value of the information.
+						spriteProperties.originalRect.Width = cpp.atoi(stuff.Attribute("oW").Value.ToString());	// String is used as a XML attribute for containing the unTrimmed width value of the information.
+						spriteProperties.originalRect.Height = cpp.atoi(stuff.Attribute("oH").Value.ToString());	// String is used as a XML attribute for containing the unTrimmed height value of the information.
+					} else {
+						// Without trim data, the original rect is the sprite's own size at the
+						// origin. For example, w=40 h=20 gives (0,0,40,20).
+						spriteProperties.originalRect = new Rectangle(0, 0, spriteProperties.rect.Width, spriteProperties.rect.Height);
+					}
+					spriteList.Add(spriteProperties);
+				}
+			} catch(Exception e) {
+				Tools.fatalError("Error loading " + fn + ":\n" + CrashReportHelper.getStackTrace(e), null);
+			}
+			// If fatalError returns, the sprites parsed before the error are kept. Each call
+			// replaces the earlier array.
+			spriteArray = spriteList.ToArray();
+		}
+
+		/*******************************************************************/
+		public Rectangle getSpriteRectangleByName (string name) {
+			foreach(AtlasInfo s in spriteArray) {
+				// Names are matched with culture-sensitive CompareTo, and the first match in file
+				// order wins.
+				if(s.name.CompareTo(name)==0) {
+					return s.rect;
+				}
+			}
+			// An unknown name yields an all-zero rectangle rather than an error.
+			return new Rectangle();
+		}
+
+		/*******************************************************************/
+		public AtlasInfo getAtlasInfoByName (string name) {
+			foreach(AtlasInfo s in spriteArray) {
+				if(s.name.CompareTo(name)==0) {
+					return s;
+				}
+			}
+			return null;
+		}
+
+		/*******************************************************************/
+		public AtlasInfo getAtlasInfoByIndex (int index) {
+			// An out-of-range index returns null instead of throwing.
+			if(index<0 || index>=spriteArray.Length) {
+				return null;
+			}
+			return spriteArray[index];
+		}
+
+		/*******************************************************************/
+		public int getNumSprites () {
+			return spriteArray.Length;
+		}
+		
+	}
+}
