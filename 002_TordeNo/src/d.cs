@@ -4,9 +4,7 @@ using System.Runtime;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
-using AdBuddizBindings;
 using Com.Startapp.Android.Publish;
 using Com.Beldarex;
 

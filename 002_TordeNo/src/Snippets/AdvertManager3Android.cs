@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
-using Microsoft.Xna.Framework.Storage;
 using Android.App;
 using Android.Net;
 using Android.OS;
@@ -11,7 +10,6 @@ using Android.Hardware;
 using Android.Content;
 using TordeNo;
 using Android.Media;
-using DorrarenTools;
 
 using Microsoft.Xna.Framework.Input.Touch;
 
@@ -219,7 +217,7 @@ namespace Snippets
 		{
 			var az = "http://online.adserver.example/ads/dorrarenAds/requestAdAndroid.php?aid={0}&v=0&dsha={1}&cnt={2}&co={3}&random={4}";
 			
-			var finalUrl = new Uri(string.Format(az,
+			var finalUrl = new System.Uri(string.Format(az,
 			                                     appID,
 			                                     userHash,
 			                                     advertRetrievedCount++,

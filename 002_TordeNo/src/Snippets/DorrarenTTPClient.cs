@@ -196,7 +196,8 @@ namespace Snippets
                 // The event must be reset before each send so that WaitOne blocks until this send
                 // completes.
                 sendDone.Reset();
-                socket.SendAsync(socketAsyncArgs);
+                if (!socket.SendAsync(socketAsyncArgs))
+                    sendCompletedCallback(socket, socketAsyncArgs);
                 sendDone.WaitOne();
 
                 MemoryStream buf = new MemoryStream();
@@ -212,7 +213,8 @@ namespace Snippets
                     // Reset before every receive so WaitOne waits for this read rather than
                     // returning on the previous read's signal.
                     recvDone.Reset();
-                    socket.ReceiveAsync(socketAsyncArgs);
+                    if (!socket.ReceiveAsync(socketAsyncArgs))
+                        receiveCompletedCallback(socket, socketAsyncArgs);
                     recvDone.WaitOne();
 
                     // Got nothing
@@ -328,7 +330,8 @@ namespace Snippets
                 socketAsyncArgs.Completed += new EventHandler<SocketAsyncEventArgs>(connectCallback);
 
                 requestDone.Reset();
-                socket.ConnectAsync(socketAsyncArgs);
+                if (!socket.ConnectAsync(socketAsyncArgs))
+                    connectCallback(socket, socketAsyncArgs);
                 // Blocks until connectCallback has run the send and receive work or has failed.
                 requestDone.WaitOne();
 

@@ -275,6 +275,8 @@ namespace Snippets
 
 			// yCut moves the whole line up by that many pixels; it is not scaled.
 			y -= this.yCut;
+			if ((printFlags & PrintFlags.YCentered) != 0)
+				y -= getFontHeight(escala) / 2;
 
 			//centered printing:
 			if ((printFlags & PrintFlags.Centered) != 0)

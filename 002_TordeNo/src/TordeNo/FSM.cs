@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -17,7 +16,9 @@ namespace TordeNo {
         FSM_LOAD_P2,
         FSM_LOAD_END,
         FSM_MENU,
-        FSM_PLAYING
+        FSM_PLAYING,
+        FSM_NONE,
+        FSM_GAME_OVER
     }
 
     public enum IngameMenuStatus
@@ -29,6 +30,8 @@ namespace TordeNo {
         PauseMenu = 1,
         EndLevelMenu = 2,
         DeadMenu = 3,
+        Nothing = None,
+        Invisible = None,
     }
 
     /// <summary>

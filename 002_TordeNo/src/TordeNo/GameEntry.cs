@@ -51,7 +51,7 @@ public static void update()
 			Sound.playSfx(Sound.back);
 			g.nLevel++;
 			g.mainFSM.initMainMenu(true);			
-			g.menuManager.addMenu((TordeNo.Menu.Menu) new TordeNo.Menu.MenuStartLevel(false,false));
+			g.menuManager.addMenu(new TordeNo.Menu.MenuStartLevel(false,false));
 			break;
 		case "retry":
 			Sound.playSfx(Sound.accept);

@@ -2,7 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Android.App;
-using AIRCon.AIRC_Misc;
 using Android.Content;
 
 namespace TordeNo
@@ -53,7 +52,7 @@ namespace TordeNo
         /// </summary>
         public static string getGoogleTrackerID()
         {
-            return "UA-00000000-0";
+            return "UA-TRACKING-ID-1";
         }
     }
 
