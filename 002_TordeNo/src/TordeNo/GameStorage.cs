@@ -47,9 +47,9 @@ namespace TordeNo
                 KMLReaderStatus status = kmlr.readHeader(out str, out len);
                 // Reading stops at the first bad header; sections that were not read keep their
                 // current values.
-                if (status == KMLReaderStatus.EOF)
+                if (status == KMLReaderStatus.Eof)
                     break;
-                else if (status != KMLReaderStatus.OK)
+                else if (status != KMLReaderStatus.Ok)
                     break;
                 else
                 {
