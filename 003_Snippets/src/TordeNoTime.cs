@@ -28,7 +28,7 @@ namespace Snippets
         {
             this.secondsThisFrame = (float)elapsedTime.TotalSeconds;
             this.totalMilis = (int)totalTime.TotalMilliseconds;
-            this.milisThisFrame = elapsedTime.Milliseconds;
+            this.milisThisFrame = (int)elapsedTime.TotalMilliseconds;
             this.runningOnUpdate = runningOnUpdate;
 
             if (runningOnUpdate)
