@@ -215,7 +215,7 @@ namespace Snippets
 		
 		void retrieveDorrarenAdsResponse()
 		{
-			var az = "http://online.adserver.example/ads/dorrarenAds/requestAdAndroid.php?aid={0}&v=0&dsha={1}&cnt={2}&co={3}&random={4}";
+			var az = TordeNo.Networking.NetThread.adServerAddress + "ads/dorrarenAds/requestAdAndroid.php?aid={0}&v=0&dsha={1}&cnt={2}&co={3}&random={4}";
 			
 			var finalUrl = new System.Uri(string.Format(az,
 			                                     appID,

@@ -31,7 +31,7 @@ namespace TordeNo.Networking
 			}
 			else
 			{
-				fullUrl = "http://online.example/" + url;
+				fullUrl = NetThread.serverAddress + url;
 			}
 			HttpWebRequest request = (HttpWebRequest)WebRequest.Create(fullUrl);
 			request.Method = "GET";

@@ -7,7 +7,7 @@ namespace TordeNo.Networking
 		public KMLWriter kmlData;
 		public string phpFile;
 		public NetFlags flags;
-		public string rawData;
+		public byte[] rawData;
 		public byte[] response;
 		public int nRetries;
 		public int nGlobalRetries;

@@ -65,7 +65,7 @@ namespace TordeNo.Networking
 
 			string str = string.Format("{0} {1} {2} {3} {4} {5}",
 			                           clickType, logLevel, 16, clickedGame, count, g.anonymousUserId);
-			NetThread.addRawDataMessage("http://online.example/logs/log2.php",
+			NetThread.addRawDataMessage(NetThread.serverAddress + "logs/log2.php",
 			                            cpp.stringToBytes(str), NetFlags.RawDataSend);
 		}
 		public static void debugLog(int logLevel, string message, string messageType = "DEBUG_LOG")
