@@ -1,5 +1,7 @@
-// Stands in for Android's android.app.Activity (Xamarin's Android.App.Activity).
+// Stands in for Android's android.app.Activity (Xamarin's Android.App.Activity) and its lifecycle.
+// Activities started with StartActivity(Type) are created and driven by AndroidOS, as Android would.
 using System;
+using Android.OS;
 using Android.Runtime;
 
 namespace Android.App
@@ -7,6 +9,8 @@ namespace Android.App
 	[Register("android/app/Activity", DoNotGenerateAcw = true)]
 	public class Activity : Android.Content.Context
 	{
+		internal bool resumed;
+
 		public Activity() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
@@ -16,5 +20,25 @@ namespace Android.App
 		}
 
 		protected Activity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+		protected virtual void OnCreate(Bundle savedInstanceState) { }
+		protected virtual void OnResume() { }
+		protected virtual void OnPause() { }
+		protected virtual void OnDestroy() { }
+
+		internal void PerformCreate() { OnCreate(null); }
+		internal void PerformResume() { resumed = true; OnResume(); }
+		internal void PerformPause() { resumed = false; OnPause(); }
+		internal void PerformDestroy() { OnDestroy(); }
+	}
+
+	/// <summary>Declares an activity in the app's manifest.</summary>
+	[AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
+	public sealed class ActivityAttribute : Attribute
+	{
+		public string Theme { get; set; }
+		public bool MainLauncher { get; set; }
+		public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
+		public bool NoHistory { get; set; }
 	}
 }

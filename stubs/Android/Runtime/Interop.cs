@@ -74,7 +74,25 @@ namespace Android.Runtime
 
 		public static IntPtr ToLocalJniHandle(IList<T> value)
 		{
-			return value == null ? IntPtr.Zero : JNIEnv.NewArray(new List<T>(value), typeof(T));
+			return value == null ? IntPtr.Zero : JNIEnv.NewArray(new List<T>(value), typeof(T), null);
+		}
+	}
+
+	/// <summary>A java.util.List copied into a managed list.</summary>
+	public sealed class JavaList<T> : System.Collections.ObjectModel.Collection<T>
+	{
+		JavaList(IList<T> items) : base(items) { }
+
+		public static JavaList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer)
+		{
+			if (handle == IntPtr.Zero)
+				return null;
+			return new JavaList<T>(new List<T>((T[])JNIEnv.GetArray(handle, transfer, typeof(T))));
+		}
+
+		public static IntPtr ToLocalJniHandle(IList<T> value)
+		{
+			return value == null ? IntPtr.Zero : JNIEnv.NewArray(new List<T>(value), typeof(T), "java/util/ArrayList");
 		}
 	}
 }

@@ -837,11 +837,13 @@ namespace Android.Runtime
 			return o == null ? null : o.StringValue ?? o.ToString();
 		}
 
-		internal static IntPtr NewArray(IList items, Type elementType)
+		/// <summary>A Java array (or, given a class name such as java/util/ArrayList, a list) of the items.</summary>
+		internal static IntPtr NewArray(IList items, Type elementType, string className)
 		{
 			Array a = Array.CreateInstance(elementType, items.Count);
 			items.CopyTo(a, 0);
-			return NewRef((JavaObject)ToStorage(a));
+			var o = (JavaObject)ToStorage(a);
+			return NewRef(className == null ? o : new JavaObject(ClassNamed(className)) { ArrayValue = o.ArrayValue });
 		}
 
 		public static Array GetArray(IntPtr array_ptr, JniHandleOwnership transfer, Type element_type)
