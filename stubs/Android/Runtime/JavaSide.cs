@@ -84,7 +84,8 @@ namespace Android.Runtime
 		internal readonly Dictionary<string, JavaMethod> methods = new Dictionary<string, JavaMethod>();
 		internal readonly Dictionary<string, object> statics = new Dictionary<string, object>();
 		internal readonly List<Action<JavaClass>> inits = new List<Action<JavaClass>>();
-		internal bool initDone;
+		internal volatile bool initDone;
+		bool initRunning;
 		internal Type bound;     // binding type that wraps objects of this class
 		internal Type managed;   // managed type this class is the callable wrapper of
 		internal JavaObject classObject;
@@ -109,8 +110,11 @@ namespace Android.Runtime
 		/// <summary>Runs once, before the class's first use (as a Java static initialiser).</summary>
 		public JavaClass StaticInit(Action<JavaClass> init)
 		{
-			lock (JNIEnv.vmLock)
+			lock (inits)
+			{
 				inits.Add(init);
+				initDone = false;
+			}
 			return this;
 		}
 
@@ -157,20 +161,33 @@ namespace Android.Runtime
 			return false;
 		}
 
+		/// <summary>Runs pending static initialisers once; other threads wait for them, as in Java.</summary>
 		internal void EnsureInit()
 		{
-			Action<JavaClass>[] todo;
-			lock (JNIEnv.vmLock)
+			if (initDone)
+				return;
+			lock (inits)
 			{
-				if (initDone && inits.Count == 0)
+				if (initDone || initRunning)
 					return;
+				initRunning = true;
+				try
+				{
+					Super?.EnsureInit();
+					while (inits.Count > 0)
+					{
+						Action<JavaClass>[] todo = inits.ToArray();
+						inits.Clear();
+						foreach (Action<JavaClass> a in todo)
+							a(this);
+					}
+				}
+				finally
+				{
+					initRunning = false;
+				}
 				initDone = true;
-				todo = inits.ToArray();
-				inits.Clear();
 			}
-			Super?.EnsureInit();
-			foreach (Action<JavaClass> a in todo)
-				a(this);
 		}
 
 		public override string ToString() { return Name; }
