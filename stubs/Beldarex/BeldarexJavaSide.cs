@@ -23,7 +23,6 @@ namespace BeldarexJavaSide
 		static JavaObject instance;
 		// The service's account and the device's saved copy of its total (TJPoints).
 		static int total, localTotal;
-		static JavaObject earnedNotifier;
 
 		sealed class Connection
 		{
@@ -83,7 +82,7 @@ namespace BeldarexJavaSide
 			JNIEnv.RegisterJavaClass(Pkg + "TJPoints")
 				.Method("getLocalTapPointsTotal()I", c => localTotal)
 				.Method("saveTapPointsTotal(I)V", c => { localTotal = (int)c.Args[0]; return null; })
-				.Method("setEarnedPointsNotifier(L" + Pkg + "BeldarexEarnedPointsNotifier;)V", c => { earnedNotifier = (JavaObject)c.Args[0]; return null; })
+				.Method("setEarnedPointsNotifier(L" + Pkg + "BeldarexEarnedPointsNotifier;)V", c => { c.This["earnedNotifier"] = c.Args[0]; return null; })
 				.Method("getTapPoints(L" + Pkg + "BeldarexNotifier;)V", c => {
 					Answer(c.This, (JavaObject)c.Args[0], "getUpdatePoints");
 					return null;
@@ -111,7 +110,7 @@ namespace BeldarexJavaSide
 					}
 					total += amount;
 					Answer(c.This, notifier, "getAwardPointsResponse");
-					earnedNotifier?.Call("earnedTapPoints", "(I)V", amount);
+					((JavaObject)c.This["earnedNotifier"])?.Call("earnedTapPoints", "(I)V", amount);
 					return null;
 				});
 
