@@ -5,7 +5,7 @@ namespace Com.Beldarex.Mraid.View {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.beldarex.mraid.view']/class[@name='MraidView']"
 	[global::Android.Runtime.Register ("com/beldarex/mraid/view/MraidView", DoNotGenerateAcw=true)]
-	public class MraidView : global::Java.Lang.Object {
+	public class MraidView : global::Android.Webkit.WebView {
 		internal static IntPtr java_class_handle;
 		internal static IntPtr class_ref {
 			get {
