@@ -9,7 +9,6 @@ using Android.OS;
 using Android.Hardware;
 using Android.Content;
 using TordeNo;
-using Android.Media;
 
 using Microsoft.Xna.Framework.Input.Touch;
 

@@ -4,9 +4,7 @@ using Com.Beldarex;
 using Java.Lang;
 using Java.Util;
 using Android.Widget;
-using Android.Preferences;
 using Android;
-using Java.Net;
 using Java.IO;
 
 namespace Snippets {

@@ -8,7 +8,6 @@ using Android.OS;
 using System;
 using System.Collections.Generic;
 using Org.Json;
-using Android.Util;
 using System.Linq;
 
 namespace Snippets

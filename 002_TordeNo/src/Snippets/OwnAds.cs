@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.IO;
 #if PLATFORM_ANDROID
-using Android.Util;
 #endif
 using TordeNo.Networking;
 using Microsoft.Xna.Framework.Audio;

@@ -2,7 +2,6 @@ using System;
 using Com.Startapp.Android.Publish;
 using Java.Lang;
 using Android.Content;
-using Android.Util;
 
 namespace Snippets {
     /// <summary>

@@ -1,7 +1,6 @@
 namespace TordeNo {
     using Microsoft.Xna.Framework;
     using Microsoft.Xna.Framework.Graphics;
-    using Microsoft.Xna.Framework.Storage;
     using System.Xml.Serialization;
 
     /// <summary>

@@ -4,12 +4,9 @@ namespace TordeNo {
     using Microsoft.Xna.Framework.Graphics;
     using Microsoft.Xna.Framework.Content;
     using Microsoft.Xna.Framework.Input;
-    using Microsoft.Xna.Framework.GamerServices;
-    using Microsoft.Xna.Framework.Storage;
     using Microsoft.Xna.Framework.Media;
     using Snippets;
     using Android.Content.Res;
-    using Android.Media;
     using Android;
     using Android.Content;
 

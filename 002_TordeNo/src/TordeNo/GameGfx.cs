@@ -2,7 +2,6 @@ namespace TordeNo {
     using System.Collections.Generic;
     using Microsoft.Xna.Framework;
     using Microsoft.Xna.Framework.Graphics;
-    using Microsoft.Xna.Framework.Storage;
     using Snippets;
 
     /// <summary>

@@ -1,5 +1,4 @@
 namespace TordeNo {
-    using Useful;
     using TordeNo.Networking;
     using Snippets;
 

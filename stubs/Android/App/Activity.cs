@@ -26,6 +26,8 @@ namespace Android.App
 		protected virtual void OnPause() { }
 		protected virtual void OnDestroy() { }
 
+		public void RunOnUiThread(Action action) { AndroidOS.Post(action); }
+
 		internal void PerformCreate() { OnCreate(null); }
 		internal void PerformResume() { resumed = true; OnResume(); }
 		internal void PerformPause() { resumed = false; OnPause(); }

@@ -1,6 +1,7 @@
 // Stands in for the Android OS's activity manager: it starts activities in turn on the calling
-// (main) thread, runs their lifecycle, and when the app is left pauses and destroys what is open.
-// A launcher calls AndroidOS.Launch as Android does when the app's icon is tapped.
+// (main) thread, runs their lifecycle, then the main thread's loop (given by the launcher, which
+// drives the app's view and calls RunPending between frames), and when the app is left pauses and
+// destroys what is open. A launcher calls AndroidOS.Launch as Android does when the app's icon is tapped.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -13,25 +14,29 @@ namespace Android.App
 		static readonly Queue<Type> pending = new Queue<Type>();
 		static readonly List<Activity> stack = new List<Activity>();
 		static bool driving;
+		static readonly Queue<Action> posted = new Queue<Action>();
+		static int mainThread;
 
 		/// <summary>The icon is tapped: starts the app's MainLauncher activity; returns when the app is left, all its activities destroyed.</summary>
-		public static void Launch(Assembly app)
+		public static void Launch(Assembly app, Action mainLoop)
 		{
 			foreach (Type t in app.GetTypes())
 			{
 				ActivityAttribute a = t.GetCustomAttribute<ActivityAttribute>();
 				if (a != null && a.MainLauncher)
 				{
-					Launch(t);
+					Launch(t, mainLoop);
 					return;
 				}
 			}
 			throw new InvalidOperationException("No MainLauncher activity in " + app.GetName().Name);
 		}
 
-		public static void Launch(Type activityType)
+		public static void Launch(Type activityType, Action mainLoop)
 		{
+			mainThread = Environment.CurrentManagedThreadId;
 			Start(activityType);
+			mainLoop();
 			Activity[] open;
 			lock (sync)
 			{
@@ -43,6 +48,34 @@ namespace Android.App
 				if (open[i].resumed)
 					open[i].PerformPause();
 				open[i].PerformDestroy();
+			}
+		}
+
+		/// <summary>Runs the action on the main thread: at once when called there, else at its loop's next RunPending.</summary>
+		internal static void Post(Action action)
+		{
+			if (Environment.CurrentManagedThreadId == mainThread)
+			{
+				action();
+				return;
+			}
+			lock (sync)
+				posted.Enqueue(action);
+		}
+
+		/// <summary>The main thread's loop runs what other threads posted to it.</summary>
+		public static void RunPending()
+		{
+			while (true)
+			{
+				Action a;
+				lock (sync)
+				{
+					if (posted.Count == 0)
+						return;
+					a = posted.Dequeue();
+				}
+				a();
 			}
 		}
 
