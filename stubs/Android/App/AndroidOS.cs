@@ -35,6 +35,8 @@ namespace Android.App
 		public static void Launch(Type activityType, Action mainLoop)
 		{
 			mainThread = Environment.CurrentManagedThreadId;
+			// The app's private files folder (Environment.SpecialFolder.Personal) exists, as Android makes it at install.
+			Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create);
 			Start(activityType);
 			mainLoop();
 			Activity[] open;
