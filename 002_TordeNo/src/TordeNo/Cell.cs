@@ -98,6 +98,7 @@ namespace TordeNo{
 	}
 
 	[XmlIncludeAttribute(typeof(GoldObject))]
+	[XmlIncludeAttribute(typeof(GoldObject2))]
 	public abstract class GameObject
 	{
 		public Point pos;
@@ -221,8 +222,6 @@ namespace TordeNo{
 			setAnimation(Anim.Die);
 			disappearing = true;
 
-			// Only GoldObject counts toward the treasure total. GoldObject2.grabbed does not call
-			// increaseTreasuresPicked.
 			g.level.increaseTreasuresPicked();			
 		}
 
@@ -290,6 +289,7 @@ namespace TordeNo{
 		{
 			setAnimation(Anim.Die);
 			disappearing = true;
+			g.level.increaseTreasuresPicked();
 		}
 
 

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Graphics;
 using Snippets;
@@ -58,6 +59,11 @@ namespace TordeNo
 
         static void keyboardControl()
         {
+            leftPressed = g.keyb.isKeyDown(Keys.Left);
+            rightPressed = g.keyb.isKeyDown(Keys.Right);
+            upPressed = g.keyb.isKeyDown(Keys.Up);
+            downPressed = g.keyb.isKeyDown(Keys.Down);
+            spacePressed = g.keyb.isKeyDown(Keys.Space);
         }
 
         public static void update()

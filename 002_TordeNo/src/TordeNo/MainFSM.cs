@@ -147,6 +147,7 @@ namespace TordeNo
 			GoogleTrackerManager.update(false);
 			
 			g.pad.update();
+			g.keyb.update();
 			if(g.pad.buttonJustPressed(PadKey.Select) )
 			{
 				g.backPressed = true;

@@ -45,9 +45,7 @@ namespace TordeNo
             base.loadTombstone(_treeP);
             deadCount = _treeP.getInt("dc", -1);
             airboneCount = _treeP.getInt("ac", -1);
-            // The dead speed is saved as a float but read back as an int, so any fraction is lost
-            // when restoring.
-            deadSpeed = _treeP.getInt("ds", -1);
+            deadSpeed = _treeP.getFloat("ds", -1);
             lastPos = _treeP.getSerializedProperty<Point>("lp");
         }
 
