@@ -76,10 +76,13 @@ namespace TordeNo.Tests
                 for (g.nLevel = 0; g.nLevel < 60; g.nLevel++)
                 {
                     g.game.loadLevel();
+                    g.mainFSM.initPlay();
                     Assert.True(g.level.treasuresInLevel > 0, "gifts in level " + g.nLevel);
                     Assert.NotEmpty(g.level.exitList);
                     Assert.Equal(g.nLevel > 0, g.level.enemyList.Count > 0);
+                    Hold(Keys.Left, 2);
                 }
+                Assert.Equal(0, typeof(BaseXNAMain).GetField("crashCount", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(XNAMain.instance));
             });
         }
 
