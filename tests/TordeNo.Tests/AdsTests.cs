@@ -31,12 +31,13 @@ namespace TordeNo.Tests
         {
             Server s = new Server(0, options);
             s.start();
+            string server = NetThread.server;
             NetThread.server = "http://127.0.0.1:" + s.Port + "/";
             TextWriter console = Console.Out;
             StringWriter output = new StringWriter();
             Console.SetOut(TextWriter.Synchronized(output));
             try { GameHarness.Run(() => body(s, output)); }
-            finally { Console.SetOut(console); s.stop(); }
+            finally { Console.SetOut(console); s.stop(); NetThread.server = server; }
         }
 
         static int Count(Server s, string part, string part2 = "")
@@ -77,6 +78,7 @@ namespace TordeNo.Tests
                     g.intAdManager.maybeDisplayAd();
                     Assert.Equal(1, output.ToString().Split("AdBuddiz: ad shown").Length - 1);
 
+                    g.exitMode = false;
                     g.backPressed = true;
                     GameHarness.Frames(1);
                     Assert.Equal(2, output.ToString().Split("AdBuddiz: ad shown").Length - 1);
@@ -152,6 +154,7 @@ namespace TordeNo.Tests
             RunWithServer((s, output) => {
                 GameHarness.ReachMenu();
                 int before = Count(s, "CRASH_LOG", "isLastPart=1");
+                g.exitMode = false;
                 Pad pad = g.pad;
                 g.pad = null;
                 for (int i = 0; i < 3; i++)
