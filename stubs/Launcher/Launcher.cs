@@ -1,10 +1,13 @@
 // Stand-in for the Android host when the app's icon is tapped: it starts the app's MainLauncher
 // activity (SplashScreen, which starts Activity1) and runs the lifecycle through AndroidOS, then
 // the main thread's loop: the game's frames, with what other threads posted to the UI thread run
-// between them. The mouse stands in for the touch screen.
+// between them. The mouse stands in for the touch screen: the engine's desktop build feeds no touch
+// events, so the loop hands the left button to the touch panel as Android hands the screen's touches.
 using System;
+using System.Reflection;
 using Android.App;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
 using TordeNo;
 
@@ -30,11 +33,23 @@ namespace TordeNo.Stubs
 
         class MainLooper : GameComponent
         {
+            static readonly MethodInfo addTouch = typeof(TouchPanel).GetMethod("AddEvent", BindingFlags.NonPublic | BindingFlags.Static, null,
+                new[] { typeof(int), typeof(TouchLocationState), typeof(Vector2), typeof(bool) }, null);
+            bool wasDown;
+
             public MainLooper(Game game) : base(game) { }
 
             public override void Update(GameTime gameTime)
             {
                 AndroidOS.RunPending();
+                MouseState mouse = Mouse.GetState();
+                bool down = mouse.LeftButton == ButtonState.Pressed;
+                if (down || wasDown)
+                {
+                    TouchLocationState state = !down ? TouchLocationState.Released : wasDown ? TouchLocationState.Moved : TouchLocationState.Pressed;
+                    addTouch.Invoke(null, new object[] { 1, state, new Vector2(mouse.X, mouse.Y), true });
+                }
+                wasDown = down;
             }
         }
     }

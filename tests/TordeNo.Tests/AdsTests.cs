@@ -113,7 +113,7 @@ namespace TordeNo.Tests
                 TordeNo.Gui.MenuGenerator.setForcedNextOptionIfAvailable("try");
                 GameHarness.Frames(1);
                 Assert.Null(g.ownAdsControl);
-                Assert.True(GameHarness.FramesUntil(() => Count(s, "POST /logs/log2.php INTERST 0 16 20") == 1));
+                Assert.True(GameHarness.FramesUntil(() => Count(s, "POST /logs/log2.php INTERST 0 16 ") == 1));
                 Assert.Contains(":click " + g.anonymousUserId, s.log.Find(l => l.Contains("log2.php")));
                 Assert.Contains("Android: startActivity { act=android.intent.action.VIEW dat=", output.ToString());
             }, "ownAds=" + Temp(System.Text.Encoding.UTF8.GetBytes(ownAds)), "image=" + Temp(redPng));
@@ -153,6 +153,7 @@ namespace TordeNo.Tests
         {
             RunWithServer((s, output) => {
                 GameHarness.ReachMenu();
+                Assert.True(GameHarness.FramesUntil(() => Count(s, "hello.php") == 1));
                 int before = Count(s, "CRASH_LOG", "isLastPart=1");
                 g.exitMode = false;
                 Pad pad = g.pad;

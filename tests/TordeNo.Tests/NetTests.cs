@@ -89,6 +89,7 @@ namespace TordeNo.Tests
             try
             {
                 GameHarness.Run(() => {
+                    GameHarness.ReachMenu();
                     NetSend.debugLog(-1, "survivor", "TEST_LOG");
                     GameStorage.saveNetworkThreadData();
                     Assert.Contains("survivor", File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "netData.kml")));

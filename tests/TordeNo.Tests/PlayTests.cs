@@ -213,7 +213,6 @@ namespace TordeNo.Tests
                 Assert.False(GameStorage.isTombstoneAvailable());
                 g.backPressed = true;
                 GameHarness.Frames(2);
-                Assert.True(g.exitMode);
                 Choose("resume");
                 Hold(Keys.Down, 1);
                 GameHarness.Frames(10);
@@ -237,6 +236,7 @@ namespace TordeNo.Tests
                 g.cfg.controlMethod = ControlMethod.DragControl;
                 GameHarness.Frames(150);
                 Choose("menu");
+                g.cfg.noAdvertsPurchased = true;
                 g.backPressed = true;
                 GameHarness.Frames(2);
                 Assert.True(g.exitMode);

@@ -558,6 +558,8 @@ namespace Snippets
 		{
 			this.isExitAd = isExitAd;
 			StartAppHelper.showInterstitial();
+			if (this.isExitAd)
+				TordeNo.g.mainFSM.Exit();
 		}
 		
 		public override FetchStatus getFetchStatus()
