@@ -15,9 +15,15 @@ namespace TordeNo.Stubs
 {
     public static class Launcher
     {
+        /// <summary>An argument referrer=X delivers the store's install-referrer broadcast with X once the app is up.</summary>
         public static void Main(string[] args)
         {
-            Launch(() => XNAMain.instance.Run());
+            Launch(() => {
+                foreach (string a in args)
+                    if (a.StartsWith("referrer="))
+                        g.activity.SendBroadcast(new Android.Content.Intent("com.android.vending.INSTALL_REFERRER").PutExtra("referrer", a.Substring(9)));
+                XNAMain.instance.Run();
+            });
         }
 
         /// <summary>Starts the app as Android would; mainLoop drives the game's frames until it ends.</summary>

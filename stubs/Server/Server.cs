@@ -147,7 +147,7 @@ namespace TordeNo.Stubs
 			while (reader.readHeader(out key) == KMLReaderStatus.Ok)
 			{
 				string value = reader.readString();
-				keys.Add(value.Length > 0 && value.Length <= 40 && !value.Contains("\n") ? key + "=" + value : key);
+				keys.Add(value.Length > 0 && value.Length <= 100 && !value.Contains("\n") ? key + "=" + value : key);
 			}
 			return string.Join(" ", keys);
 		}
