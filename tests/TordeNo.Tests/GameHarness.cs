@@ -37,6 +37,11 @@ namespace TordeNo.Tests
             }
             if (!keepHome || home == null)
                 NewHome();
+            // A restart is a new process: what the game keeps is only what it saved.
+            g.exitMode = false;
+            g.cfg = new GameConfig();
+            g.stats = new Stats();
+            g.progress = new GameProgress();
             Launcher.Launch(() => {
                 try { body(); }
                 finally { XNAMain.instance.Dispose(); }

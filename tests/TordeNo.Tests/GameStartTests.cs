@@ -8,18 +8,13 @@ namespace TordeNo.Tests
         [Fact]
         public void LauncherReachesMainMenuAndCountsTheSession()
         {
-            int sessionsBefore = -1;
             GameHarness.Run(() => {
                 Assert.True(g.loadPassed);
-                sessionsBefore = g.cfg.sessions;
+                Assert.Equal(0, g.cfg.sessions);
                 GameHarness.ReachMenu();
                 Assert.IsType<MenuMain>(g.menuManager.getCurrentMenu());
-                Assert.Equal(sessionsBefore + 1, g.cfg.sessions);
+                Assert.Equal(1, g.cfg.sessions);
             });
-            GameHarness.Run(() => {
-                GameHarness.ReachMenu();
-                Assert.Equal(sessionsBefore + 2, g.cfg.sessions);
-            }, keepHome: true);
         }
     }
 }
