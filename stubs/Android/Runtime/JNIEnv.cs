@@ -747,29 +747,18 @@ namespace Android.Runtime
 		static float AsFloat(object v) { return v == null ? 0f : Convert.ToSingle(v); }
 
 		public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { Virtual(jobject, jmethod, parms); }
-		public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { Virtual(jobject, jmethod, Args(jmethod, parms)); }
 		public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return AsObject(Virtual(jobject, jmethod, parms)); }
-		public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return AsObject(Virtual(jobject, jmethod, Args(jmethod, parms))); }
 		public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return AsBoolean(Virtual(jobject, jmethod, parms)); }
-		public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return AsBoolean(Virtual(jobject, jmethod, Args(jmethod, parms))); }
 		public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return AsInt(Virtual(jobject, jmethod, parms)); }
-		public static int CallIntMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return AsInt(Virtual(jobject, jmethod, Args(jmethod, parms))); }
 		public static float CallFloatMethod(IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return AsFloat(Virtual(jobject, jmethod, parms)); }
-		public static float CallFloatMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { return AsFloat(Virtual(jobject, jmethod, Args(jmethod, parms))); }
 
 		public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Nonvirtual(jobject, jclass, jmethod, parms); }
-		public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Nonvirtual(jobject, jclass, jmethod, Args(jmethod, parms)); }
 		public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return AsObject(Nonvirtual(jobject, jclass, jmethod, parms)); }
-		public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return AsObject(Nonvirtual(jobject, jclass, jmethod, Args(jmethod, parms))); }
 		public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return AsBoolean(Nonvirtual(jobject, jclass, jmethod, parms)); }
-		public static bool CallNonvirtualBooleanMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return AsBoolean(Nonvirtual(jobject, jclass, jmethod, Args(jmethod, parms))); }
 		public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return AsInt(Nonvirtual(jobject, jclass, jmethod, parms)); }
-		public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return AsInt(Nonvirtual(jobject, jclass, jmethod, Args(jmethod, parms))); }
 		public static float CallNonvirtualFloatMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return AsFloat(Nonvirtual(jobject, jclass, jmethod, parms)); }
-		public static float CallNonvirtualFloatMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return AsFloat(Nonvirtual(jobject, jclass, jmethod, Args(jmethod, parms))); }
 
 		public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Static(jclass, jmethod, parms); }
-		public static void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { Static(jclass, jmethod, Args(jmethod, parms)); }
 		public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return AsObject(Static(jclass, jmethod, parms)); }
 		public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { return AsObject(Static(jclass, jmethod, Args(jmethod, parms))); }
 		public static bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return AsBoolean(Static(jclass, jmethod, parms)); }
