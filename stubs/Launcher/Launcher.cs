@@ -3,6 +3,7 @@
 // the main thread's loop: the game's frames, with what other threads posted to the UI thread run
 // between them. The mouse stands in for the touch screen: the engine's desktop build feeds no touch
 // events, so the loop hands the left button to the touch panel as Android hands the screen's touches.
+// Escape stands in for Android's back key, which the host hands to the game as the pad's Back.
 using System;
 using System.Reflection;
 using Android.App;
@@ -41,7 +42,7 @@ namespace TordeNo.Stubs
         {
             static readonly MethodInfo addTouch = typeof(TouchPanel).GetMethod("AddEvent", BindingFlags.NonPublic | BindingFlags.Static, null,
                 new[] { typeof(int), typeof(TouchLocationState), typeof(Vector2), typeof(bool) }, null);
-            bool wasDown;
+            bool wasDown, wasBack;
 
             public MainLooper(Game game) : base(game) { }
 
@@ -56,6 +57,10 @@ namespace TordeNo.Stubs
                     addTouch.Invoke(null, new object[] { 1, state, new Vector2(mouse.X, mouse.Y), true });
                 }
                 wasDown = down;
+                bool back = Keyboard.GetState().IsKeyDown(Keys.Escape);
+                if (back && !wasBack)
+                    g.backPressed = true;
+                wasBack = back;
             }
         }
     }

@@ -120,6 +120,38 @@ namespace TordeNo.Tests
         }
 
         [Fact]
+        public void BackOnTheMainMenuEndsTheGameAfterTheExitAdIfOneIsReady()
+        {
+            // The server's last answer, kept by the game: no interstitial order and no own ads.
+            RunWithServer((s, output) => {
+                GameHarness.ReachMenu();
+                Assert.True(GameHarness.FramesUntil(() => g.cfg.ownAdsConfig.ownAdsString == "{ownAdOrder}\n"));
+                g.mainFSM.Exit();
+            }, "intAdCfg=" + Temp(System.Text.Encoding.UTF8.GetBytes("{intOrder}\n")), "ownAds=" + Temp(System.Text.Encoding.UTF8.GetBytes("{ownAdOrder}\n")));
+            GameHarness.Run(() => {
+                GameHarness.ReachMenu();
+                File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "commonData.kml"));
+                g.backPressed = true;
+                GameHarness.Frames(1);
+                Assert.True(g.exitMode);
+                Assert.True(FileIO.localFileExists("commonData.kml"));
+            }, true);
+
+            RunWithServer((s, output) => {
+                GameHarness.ReachMenu();
+                Assert.True(GameHarness.FramesUntil(() => g.cfg.intAdCfg.getAdvertString() == "{intOrder}6\n" && FileIO.localFileExists("promo101.png")));
+                g.backPressed = true;
+                GameHarness.Frames(1);
+                Assert.IsType<OwnAdsRenderer>(g.ownAdsControl);
+                Assert.False(g.exitMode);
+                TordeNo.Gui.MenuGenerator.setForcedNextOptionIfAvailable("exit");
+                GameHarness.Frames(1);
+                Assert.True(g.exitMode);
+                Assert.True(GameHarness.FramesUntil(() => Count(s, "POST /logs/log2.php INTERST 0 16 ", "exitAd:skip") == 1));
+            }, "intAdCfg=" + Temp(System.Text.Encoding.UTF8.GetBytes("{intOrder}6\n")));
+        }
+
+        [Fact]
         public void OfferWallPointsBecomeCreditsAndShortCreditsOpenTheWall()
         {
             RunWithServer((s, output) => {

@@ -393,7 +393,8 @@ namespace Snippets
 			
 			for (int i = 0; i != advertTypeList.Count(); i++)
 			{
-				if (advertTypeList[i].getFetchStatus() == FetchStatus.Fetched)
+				// Only a manager in the order can be shown by displayAd.
+				if (advertOrder != null && advertOrder.Contains(advertTypeList[i].getManagerID()) && advertTypeList[i].getFetchStatus() == FetchStatus.Fetched)
 					return true;
 			}
 			
