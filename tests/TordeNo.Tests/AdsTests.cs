@@ -29,6 +29,11 @@ namespace TordeNo.Tests
         /// <summary>Runs the game against a server stand-in started with these files; the body gets the server and the console output so far.</summary>
         static void RunWithServer(Action<Server, StringWriter> body, params string[] options)
         {
+            RunWithServer(false, body, options);
+        }
+
+        static void RunWithServer(bool keepHome, Action<Server, StringWriter> body, params string[] options)
+        {
             Server s = new Server(0, options);
             s.start();
             string server = NetThread.server;
@@ -36,7 +41,7 @@ namespace TordeNo.Tests
             TextWriter console = Console.Out;
             StringWriter output = new StringWriter();
             Console.SetOut(TextWriter.Synchronized(output));
-            try { GameHarness.Run(() => body(s, output)); }
+            try { GameHarness.Run(() => body(s, output), keepHome); }
             finally { Console.SetOut(console); s.stop(); NetThread.server = server; }
         }
 
@@ -149,6 +154,30 @@ namespace TordeNo.Tests
                 Assert.True(g.exitMode);
                 Assert.True(GameHarness.FramesUntil(() => Count(s, "POST /logs/log2.php INTERST 0 16 ", "exitAd:skip") == 1));
             }, "intAdCfg=" + Temp(System.Text.Encoding.UTF8.GetBytes("{intOrder}6\n")));
+        }
+
+        [Fact]
+        public void FifthSessionAsksToRateAndRatingAndMoreGamesHandOnToTheStore()
+        {
+            for (int session = 1; session < 5; session++)
+                GameHarness.Run(() => { GameHarness.ReachMenu(); g.mainFSM.Exit(); }, true);
+            RunWithServer(true, (s, output) => {
+                GameHarness.ReachMenu();
+                Assert.Equal(5, g.cfg.sessions);
+                Assert.IsType<TordeNo.Menu.MenuMain>(g.menuManager.getCurrentMenu());
+                PlayTests.StartLevel(0);
+                g.backPressed = true;
+                GameHarness.Frames(1);
+                PlayTests.Choose("menu");
+                Assert.IsType<TordeNo.Menu.MenuPopups>(g.menuManager.getCurrentMenu());
+                PlayTests.Choose("rateGame");
+                Assert.Contains("Android: startActivity { act=android.intent.action.VIEW dat=market://details?id=" + g.androidPackageName + " }", output.ToString());
+
+                Assert.True(GameHarness.FramesUntil(() => FileIO.localFileExists("promo101.png")));
+                g.intAdManager.displayOwnAd();
+                PlayTests.Choose("moreGames");
+                Assert.Contains("Android: startActivity { act=android.intent.action.VIEW dat=market://search?q=", output.ToString());
+            });
         }
 
         [Fact]

@@ -15,7 +15,7 @@ namespace TordeNo.Tests
         // The engine's own list of keys held down, the one its window events fill.
         static List<Keys> keys => (List<Keys>)typeof(Keyboard).GetField("_keys", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
 
-        static void Hold(Keys k, int frames)
+        internal static void Hold(Keys k, int frames)
         {
             keys.Add(k);
             GameHarness.Frames(frames);
@@ -23,7 +23,7 @@ namespace TordeNo.Tests
             GameHarness.Frames(1);
         }
 
-        static void Choose(string option)
+        internal static void Choose(string option)
         {
             GameHarness.Frames(2);
             MenuGenerator.setForcedNextOptionIfAvailable(option);
@@ -31,7 +31,7 @@ namespace TordeNo.Tests
         }
 
         /// <summary>Main menu, PLAY, the level button, PLAY on the start-level screen if shown.</summary>
-        static void StartLevel(int n)
+        static void OpenLevel(int n)
         {
             GameHarness.ReachMenu();
             g.cfg.askedToChangeControl = true;
@@ -44,6 +44,11 @@ namespace TordeNo.Tests
                 Choose("play");
             Assert.Equal(FSMStatus.FSM_PLAYING, g.status);
             Assert.Equal(n, g.nLevel);
+        }
+
+        internal static void StartLevel(int n)
+        {
+            OpenLevel(n);
             Hold(Keys.Down, 1);
             Assert.False(g.blinkingPause);
         }
@@ -180,6 +185,42 @@ namespace TordeNo.Tests
                 Assert.Equal(IngameMenuStatus.None, g.partida.ingameMenuStatus);
                 Hold(Keys.Right, 10);
                 Assert.True(g.partida.player.pos.X > x);
+            });
+        }
+
+        [Fact]
+        public void DeactivationPausesAndSavesTheLevelAndActivationBringsItBackPaused()
+        {
+            GameHarness.Run(() => {
+                StartLevel(0);
+                Hold(Keys.Right, 5);
+                Point pos = g.partida.player.pos;
+                object platform = typeof(Game).GetField("Platform", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(XNAMain.instance);
+                PropertyInfo isActive = platform.GetType().GetProperty("IsActive");
+                isActive.SetValue(platform, false);
+                Assert.Equal(IngameMenuStatus.PauseMenu, g.partida.ingameMenuStatus);
+                Assert.True(GameStorage.isTombstoneAvailable());
+                Assert.True(Snippets.FileIO.localFileExists("commonData.kml"));
+
+                isActive.SetValue(platform, true);
+                Hold(Keys.Right, 5);
+                Assert.False(GameStorage.isTombstoneAvailable());
+                Assert.Equal(FSMStatus.FSM_PLAYING, g.status);
+                Assert.Equal(IngameMenuStatus.PauseMenu, g.partida.ingameMenuStatus);
+                Assert.Equal(pos, g.partida.player.pos);
+            });
+        }
+
+        [Fact]
+        public void TutorialOfTheFirstDigLevelMovesOnWhenThePlayerDigs()
+        {
+            GameHarness.Run(() => {
+                OpenLevel(1);
+                FieldInfo step = typeof(Tutorial).GetField("fsmStatus", BindingFlags.NonPublic | BindingFlags.Static);
+                Hold(Keys.Down, 5);
+                Assert.Equal(0, step.GetValue(null));
+                Hold(Keys.Space, 2);
+                Assert.Equal(1, step.GetValue(null));
             });
         }
 
