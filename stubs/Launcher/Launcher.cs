@@ -42,7 +42,7 @@ namespace TordeNo.Stubs
         {
             static readonly MethodInfo addTouch = typeof(TouchPanel).GetMethod("AddEvent", BindingFlags.NonPublic | BindingFlags.Static, null,
                 new[] { typeof(int), typeof(TouchLocationState), typeof(Vector2), typeof(bool) }, null);
-            bool wasDown, wasBack;
+            bool wasDown;
 
             public MainLooper(Game game) : base(game) { }
 
@@ -57,10 +57,8 @@ namespace TordeNo.Stubs
                     addTouch.Invoke(null, new object[] { 1, state, new Vector2(mouse.X, mouse.Y), true });
                 }
                 wasDown = down;
-                bool back = Keyboard.GetState().IsKeyDown(Keys.Escape);
-                if (back && !wasBack)
+                if (g.keyb.isKeyPressed(Keys.Escape))
                     g.backPressed = true;
-                wasBack = back;
             }
         }
     }
