@@ -134,6 +134,7 @@ namespace Snippets
             }
             byte[] key = MD5.MD5Core.GetHash(Encoding.UTF8.GetBytes(reversedStr));
             byte[] md5 = MD5.MD5Core.GetHash(data);
+            data = (byte[])data.Clone();
 
             int n = dorrarenEncrypt(data, key);
 

@@ -101,7 +101,7 @@ public class GoogleTracker {
                     str += string.Format("&cid={0}", userID);
                     str += string.Format("&an={0}", appName);
                     str += string.Format("&t=appview");
-                    str += string.Format("&cd={0}", pageName);
+                    str += string.Format("&cd={0}", Uri.EscapeDataString(pageName));
                     str += string.Format("&av={0}", appVersion);
                     str += string.Format("&z={0}", cpp.rand());
                     writer.Write(str);
@@ -169,9 +169,9 @@ public class GoogleTracker {
                     // Event hit with category, action and label; label defaults to empty, so el is
                     // sent empty.
                     str += string.Format("&t=event");
-                    str += string.Format("&ec={0}", category);
-                    str += string.Format("&ea={0}", action);
-                    str += string.Format("&el={0}", label);
+                    str += string.Format("&ec={0}", Uri.EscapeDataString(category));
+                    str += string.Format("&ea={0}", Uri.EscapeDataString(action));
+                    str += string.Format("&el={0}", Uri.EscapeDataString(label));
                     str += string.Format("&av={0}", appVersion);
                     str += string.Format("&z={0}", cpp.rand());
                     writer.Write(str);

@@ -56,7 +56,7 @@ public class MIVENORTracker {
         // The whole message goes out as UTF-8 Base64 in the data query parameter of a GET.
         string base64 = System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(msg));
         string url = string.Format("{0}?p={1}&g={2}&v={3}&os={4}&b=0&data={5}",
-            webServiceAddress, platform, gameID, version, osVersion, base64);
+            webServiceAddress, platform, gameID, version, osVersion, Uri.EscapeDataString(base64));
         HttpWebRequest getRequest = (HttpWebRequest)WebRequest.Create(url);
         getRequest.Method = "GET";
         // Fire and forget: exitApp is consulted only inside the callback, never before sending.

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Globalization;
 namespace Snippets {
 //!-- Server time. Because device time can be changed by the user,
@@ -14,7 +15,7 @@ public static class ServerTime {
 
 
     private static DateTime serverStartTime;
-    private static DateTime phoneRelativeStartTime;
+    private static long phoneRelativeStartTime;
     public static bool isServerTimeSet() {
         return initialized;
     }
@@ -26,8 +27,8 @@ public static class ServerTime {
             return;
         }
         // Anchor pair: later readings are serverStartTime plus the device time elapsed since this
-        // moment.
-        phoneRelativeStartTime = DateTime.Now;
+        // moment, measured on a clock that a clock or time zone change does not move.
+        phoneRelativeStartTime = Stopwatch.GetTimestamp();
         initialized = true;
     }
 
@@ -48,7 +49,7 @@ public static class ServerTime {
         // Only moves forward, so an older server time cannot pull the shown time back.
         if (newTime > currentTime) {
             serverStartTime = newTime;
-            phoneRelativeStartTime = DateTime.Now;
+            phoneRelativeStartTime = Stopwatch.GetTimestamp();
         }
     }
 
@@ -56,9 +57,8 @@ public static class ServerTime {
         if (initialized == false) {
             return DateTime.Now;
         }
-        DateTime phoneNow = DateTime.Now;
         // E.g. the server said 12:00:00 and 90 s of device time passed, giving 12:01:30.
-        TimeSpan elapsedTime = phoneNow.Subtract(phoneRelativeStartTime);
+        TimeSpan elapsedTime = Stopwatch.GetElapsedTime(phoneRelativeStartTime);
 
         DateTime serverNow = serverStartTime.Add(elapsedTime);
         return serverNow;
@@ -67,9 +67,8 @@ public static class ServerTime {
     public static string getServerTimeAsSQLString() {
         //get elapsed seconds from the time
         //system was initialized
-        DateTime phoneNow = DateTime.Now;
-        TimeSpan elapsedTime = phoneNow.Subtract(phoneRelativeStartTime);
-        
+        TimeSpan elapsedTime = Stopwatch.GetElapsedTime(phoneRelativeStartTime);
+
         DateTime serverNow = serverStartTime.Add(elapsedTime);
 
         // Elapsed time is computed before this check; when uninitialized the result is simply

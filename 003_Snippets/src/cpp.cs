@@ -191,8 +191,8 @@ namespace Snippets
         // removes the extension of a filename "tile.dat" ->  "tile"
         public static string removeExtension(string filename)
         {
-            int idx = filename.IndexOf('.');
-            if (idx != -1)
+            int idx = filename.LastIndexOf('.');
+            if (idx > filename.LastIndexOfAny(new char[] { '/', '\\' }))
                 return filename.Substring(0, idx);
             else
                 return filename;

@@ -28,6 +28,9 @@ namespace TordeNo.Tests
             bool ok;
             Assert.Equal("text", en.decryptToString(en.encryptToBase64("text", "k"), "k", out ok));
             Assert.True(ok);
+            byte[] mine = (byte[])plain.Clone();
+            en.encryptToArray(mine, "k");
+            Assert.Equal(plain, mine);   // the caller's array is left as it was
         }
 
         [Fact]
@@ -130,7 +133,22 @@ namespace TordeNo.Tests
         [Fact]
         public void ServerTimeParsesAndOnlyMovesForward()
         {
-            ServerTime.setServerTime("2020-01-02 03:04:05");
+            string tz = Environment.GetEnvironmentVariable("TZ");
+            try
+            {
+                // The device's time zone changes after the server time is set: the server time stays.
+                Environment.SetEnvironmentVariable("TZ", "Etc/GMT+5");
+                TimeZoneInfo.ClearCachedData();
+                ServerTime.setServerTime("2020-01-02 03:04:05");
+                Environment.SetEnvironmentVariable("TZ", "Etc/GMT-5");
+                TimeZoneInfo.ClearCachedData();
+                Assert.InRange((ServerTime.getServerTime() - new DateTime(2020, 1, 2, 3, 4, 5)).TotalSeconds, 0, 5);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", tz);
+                TimeZoneInfo.ClearCachedData();
+            }
             Assert.True(ServerTime.isServerTimeSet());
             Assert.InRange((ServerTime.getServerTime() - new DateTime(2020, 1, 2, 3, 4, 5)).TotalSeconds, 0, 5);
             ServerTime.updateTimeIfNeeded("2019-01-01 00:00:00");
