@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
+using System.Threading;
 using Android.Content;
 using Com.Beldarex;
 using Com.Startapp.Android.Publish;
@@ -65,6 +69,51 @@ namespace TordeNo.Tests
                 Assert.Contains("Android: startActivity { act=android.intent.action.VIEW dat=http://www.example.com/ad1 }", output.ToString());
                 Assert.True(g.pauseMode);
             }, "adCfg=" + Temp(System.Text.Encoding.UTF8.GetBytes("{adOrder}6\n")), "image=" + Temp(redPng));
+        }
+
+        [Fact]
+        public void AdClientFollowsARelativeRedirectReadsToTheCloseAndFailsOnAReset()
+        {
+            // The ad server's answers: a redirect to a path, a body with no length ended by the close,
+            // and a body cut by a reset.
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            new Thread(() => {
+                try
+                {
+                    while (true)
+                        using (TcpClient c = listener.AcceptTcpClient())
+                        {
+                            NetworkStream ns = c.GetStream();
+                            byte[] req = new byte[4096];
+                            string path = Encoding.ASCII.GetString(req, 0, ns.Read(req, 0, req.Length)).Split(' ')[1];
+                            Action<string> send = t => ns.Write(Encoding.ASCII.GetBytes(t));
+                            send(path == "/ad" ? "HTTP/1.1 302 Found\r\nLocation: /img\r\nContent-Length: 0\r\n\r\n"
+                                : path == "/img" ? "HTTP/1.1 200 OK\r\n\r\n" : "HTTP/1.1 200 OK\r\nContent-Length: 100\r\n\r\nim");
+                            Thread.Sleep(200);
+                            if (path == "/img")
+                                send("image");
+                            else
+                            {
+                                c.Client.LingerState = new LingerOption(true, 0);
+                                c.Client.Close();
+                            }
+                        }
+                }
+                catch (SocketException) { }
+            }) { IsBackground = true }.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+            DorrarenTTPClient client = new DorrarenTTPClient();
+            List<Exception> errors = new List<Exception>();
+            Func<string, byte[]> get = u => { var t = System.Threading.Tasks.Task.Run(() => client.GET(u, (d, e) => errors.Add(e))); Assert.True(t.Wait(10000)); return t.Result; };
+            try
+            {
+                Assert.Equal("image", Encoding.ASCII.GetString(get(url + "/ad")));
+                Assert.Null(get(url + "/cut"));
+                Assert.Single(errors);
+                Assert.Equal("image", Encoding.ASCII.GetString(get(url + "/img")));
+            }
+            finally { listener.Stop(); }
         }
 
         [Fact]

@@ -53,6 +53,13 @@ namespace TordeNo.Tests
             Assert.False(g.blinkingPause);
         }
 
+        class UpdateCounter : GameComponent
+        {
+            public int n;
+            public UpdateCounter() : base(XNAMain.instance) { }
+            public override void Update(GameTime gameTime) { n++; }
+        }
+
         static Point CellCentre(int x, int y) { return new Point(x * 32 + 16, y * 32 + 31); }
 
         static string LevelFile(int n) { return File.ReadAllText(Path.Combine(System.AppContext.BaseDirectory, "Content", "levels", n.ToString("0000") + ".zmp")); }
@@ -107,6 +114,16 @@ namespace TordeNo.Tests
         {
             GameHarness.Run(() => {
                 StartLevel(0);
+                GoldObject glitter = (GoldObject)g.level.gameObjectList[1];
+                glitter.setAnimation(Anim.Stay);
+                glitter.timeToGlitter = 100;
+                UpdateCounter updates = new UpdateCounter();
+                XNAMain.instance.Components.Add(updates);
+                GameHarness.Frames(10);
+                Assert.Equal(100 - updates.n, glitter.timeToGlitter);   // one update each game update
+                GoldObject2 chest = new GoldObject2();   // a chest counts as a gift does
+                chest.pos = g.level.gameObjectList[0].pos;
+                g.level.gameObjectList[0] = chest;
                 foreach (GameObject gift in g.level.gameObjectList.ToList())
                 {
                     g.partida.player.pos = gift.pos;
@@ -142,12 +159,13 @@ namespace TordeNo.Tests
                 g.partida.player.pos = CellCentre(2, 13);
                 GameHarness.Frames(200);
                 Enemy enemy = g.level.enemyList[0];
+                g.level.appearPoints = new List<Point> { new Point(3, 5) };
                 enemy.pos = CellCentre(12, 13);
                 enemy.initializeTargetCell();
                 Assert.True(GameHarness.FramesUntil(() => enemy.getStuckInCell() == hole, 60));
                 Assert.True(GameHarness.FramesUntil(() => hole.cellType == CellType.Stone, 300));
                 Assert.Equal(1, g.partida.killedThisLevel);
-                Assert.NotEqual(new Point(12, 13), enemy.getCellPos());
+                Assert.Equal(new Point(3, 5), enemy.getCellPos());
             });
         }
 

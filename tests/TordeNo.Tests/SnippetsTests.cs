@@ -34,6 +34,17 @@ namespace TordeNo.Tests
         }
 
         [Fact]
+        public void GzipRoundTripsAndACorruptBodyComesBackAsItWas()
+        {
+            byte[] packed = GZipTools.getCompressedStream(new MemoryStream(Encoding.UTF8.GetBytes("{tombstone}\n{level}3\n"))).ToArray();
+            Assert.Equal("{tombstone}\n{level}3\n", Encoding.UTF8.GetString(GZipTools.getDecompressedStream(new MemoryStream(packed)).ToArray()));
+            for (int i = 10; i < packed.Length; i++)
+                packed[i] ^= 0x55;
+            MemoryStream back = GZipTools.getDecompressedStream(new MemoryStream(packed));
+            Assert.Equal(packed, new BinaryReader(back).ReadBytes(packed.Length));
+        }
+
+        [Fact]
         public void B64DecodesAndTryDecKeepsPlainText()
         {
             Assert.Equal("a\\nb", B64.dec(B64.enc("a\\nb")));

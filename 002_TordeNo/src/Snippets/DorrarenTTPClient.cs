@@ -217,21 +217,24 @@ namespace Snippets
                         receiveCompletedCallback(socket, socketAsyncArgs);
                     recvDone.WaitOne();
 
-                    // Got nothing
-                    if (buf.Length == lengthPrev)
-                        break;
-                    
                     // The receive callback has already reported the error, so the result fields
                     // are left unset and the caller sees null.
                     if (errorReceiving)
+                    {
+                        requestDone.Set();
                         return;
+                    }
+
+                    // Got nothing
+                    if (buf.Length == lengthPrev)
+                        break;
 
                     if (!headersArePresent)
                     {
                         processSearchHeaders(ref buf, out headersArePresent, out contentLenght, out headers);
                     }
                 }
-                while (!headersArePresent || buf.Length < contentLenght);
+                while (!headersArePresent || contentLenght == -1 || buf.Length < contentLenght);
 
                 receivedData = buf.ToArray();
                 receivedHeaders = headers;
@@ -323,6 +326,7 @@ namespace Snippets
                 // Cleared before connecting so a failed request is seen as null rather than data
                 // left from an earlier call.
                 receivedData = null;
+                errorReceiving = false;
 
                 SocketAsyncEventArgs socketAsyncArgs = new SocketAsyncEventArgs();
                 socketAsyncArgs.RemoteEndPoint = endPoint;
@@ -347,7 +351,7 @@ namespace Snippets
                     // limit GET redirect to 2 tries
                     if (redirectCount > 2)
                         return receivedData;
-                    return GET(redirectURL, callbackFunc, redirectCount + 1);
+                    return GET(new Uri(url2, redirectURL).AbsoluteUri, callbackFunc, redirectCount + 1);
                 }
                 
                 return receivedData;

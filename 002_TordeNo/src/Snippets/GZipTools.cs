@@ -65,7 +65,7 @@ namespace Snippets
 			try
 			{
 				ms.Seek(0, SeekOrigin.Begin);
-	            using (GZipStream gZipStream = new GZipStream(ms, CompressionMode.Decompress))
+	            using (GZipStream gZipStream = new GZipStream(ms, CompressionMode.Decompress, true))
 	            {
 	                gZipStream.CopyTo(output);
 	            }
@@ -73,9 +73,11 @@ namespace Snippets
 			}
 			catch 
 			{
-				// Without throwOnError, bad gzip data comes back as the original stream.
+				// Without throwOnError, bad gzip data comes back as the original stream, open and
+				// at position 0 as for data that is not compressed.
 				if (throwOnError)
 					throw new Exception("Wrong uncompressiong");
+				ms.Seek(0, SeekOrigin.Begin);
 				return ms;
 			}
         }

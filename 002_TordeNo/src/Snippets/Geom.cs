@@ -26,7 +26,8 @@ namespace Snippets
             // Returns null when the point lies behind the ray origin.
             if (!result.HasValue)
                 return null;
-            Vector3 ray_projectedPoint = ray.Position+(ray_dir*result.Value);
+            // result is in units of ray.Direction, as Intersects measures it.
+            Vector3 ray_projectedPoint = ray.Position+(ray.Direction*result.Value);
             Vector3 distantceVector=point - (ray_projectedPoint);
             return distantceVector.Length();
         }

@@ -424,7 +424,7 @@ namespace Snippets
 		{
 			if (TordeNo.g.cfg.noAdvertsPurchased) return;
 			
-			if (!ownAdsIntManager.overrideOtherAds())
+			if (advertOrder != null && !ownAdsIntManager.overrideOtherAds())
 			{
 				adShowCount++;
 				for (int i = 0; i != advertOrder.Count(); i++)

@@ -50,12 +50,13 @@ namespace Snippets // The name space in which we are added
 
         public static float spring(float t)
         {
-            // Four parabola pieces give bounces: for example t = 0.3535 gives 8 × (0.4334)² ≈ 1.5,
-            // and the last piece settles toward about 0.95 to 1.0.
-            if (t < 0.3535f) return 8.0f * sqr(1.226f * t);
-            if (t < 0.7408f) return 8.0f * sqr(1.226f * t - 0.54719f) + 0.7f;
-            if (t < 0.9644f) return 8.0f * sqr(1.226f * t - 0.8526f) + 0.9f;
-            return 8.0f * sqr(1.226f * t - 1.0435f) + 0.95f;
+            // Four parabola pieces on the scaled time give bounces that meet at 1: for example
+            // t = 0.3535 / 1.1226 gives 8 × 0.3535² ≈ 1.0, and t = 1 ends the last piece at 1.0.
+            t *= 1.1226f;
+            if (t < 0.3535f) return 8.0f * sqr(t);
+            if (t < 0.7408f) return 8.0f * sqr(t - 0.54719f) + 0.7f;
+            if (t < 0.9644f) return 8.0f * sqr(t - 0.8526f) + 0.9f;
+            return 8.0f * sqr(t - 1.0435f) + 0.95f;
         }
     }
 }

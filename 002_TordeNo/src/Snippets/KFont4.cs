@@ -427,10 +427,9 @@ namespace Snippets
 				return false;
 		
 			for (int inx = 0; inx < str.Length; inx++) {
-				CharacterInfo ci = this.getCharacterInfo(str[inx]);
-				// getCharacterInfo never returns null, so this check never fails and the method
-				// returns true for any string that is not null.
-				if (ci == null)
+				// getCharacterInfo gives an empty record for a missing character, so the table is
+				// asked directly.
+				if (!charDict.ContainsKey(str[inx]))
 					return false;
 			}
 		

@@ -43,9 +43,8 @@ namespace Snippets
 		{
 			string value = reader.readString();
 			
-			// Vector2 is read with a comma separator, but writeProperty writes Vector2 with a
-			// space, so the two do not round-trip.
-			string[] vect = value.Split(new char[]{','});
+			// The two parts are separated by a space, as writeProperty writes them.
+			string[] vect = value.Split(new char[]{' '});
 			if (vect == null)
 				throw new Exception("Error reading Vector2 " + value);
 			

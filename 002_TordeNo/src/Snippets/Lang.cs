@@ -157,9 +157,9 @@ namespace Snippets
             writeToMS(ms, "<resources>\n");
             foreach (string key in translation.Keys)
             {
-                // Keys and values are written as they are, without turning newlines back into
-                // escapes.
-                writeToMS(ms, string.Format("\t<string name=\"{0}\">{1}</string>\n", key, translation[key]));
+                // Keys and values are written with XML's special characters escaped, without
+                // turning newlines back into escapes.
+                writeToMS(ms, string.Format("\t<string name=\"{0}\">{1}</string>\n", System.Security.SecurityElement.Escape(key), System.Security.SecurityElement.Escape(translation[key])));
             }
             writeToMS(ms, "</resources>\n");
 

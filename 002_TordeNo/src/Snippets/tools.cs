@@ -40,8 +40,7 @@ namespace Snippets
         }
         public static void asyncMessageBox(string title, string message)
         {
-            // Title and message go through g.t, but the dialog below shows fixed text, so the
-            // translated values are not displayed.
+            // Title and message go through g.t before the dialog shows them.
             title = g.t(title);
             message = g.t(message);
 
@@ -54,8 +53,8 @@ namespace Snippets
                 alert.SetNegativeButton("No", (sender, args) =>
                 {
                 });
-                alert.SetMessage("An error happened!");
-                alert.SetTitle("Error");
+                alert.SetMessage(message);
+                alert.SetTitle(title);
                 alert.Show();
             }
             catch (Exception e)

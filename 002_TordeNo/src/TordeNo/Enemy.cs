@@ -828,9 +828,8 @@ namespace TordeNo
             // goRandomValidPosition.
             Point appearPoint = g.level.appearPoints.ToList()[cpp.randBetween(0, g.level.appearPoints.Count())];
             pos.X = appearPoint.X * 32 + 16;
-            // Y is not multiplied by 32 like X, so the respawn height is not a cell row scaled to
-            // pixels; keep this asymmetry in mind before changing the appear point format.
-            pos.Y = appearPoint.Y + 32 - 1;
+            // The bottom pixel of the appear point's row, as X is its cell's middle.
+            pos.Y = appearPoint.Y * 32 + 32 - 1;
             deadCount = 1;
             // The kill counter is capped at three times the level's enemy count.
             if (g.partida.killedThisLevel < g.level.enemyCount * 3)

@@ -167,8 +167,7 @@ namespace TordeNo
 
                 for (int i = g.level.gameObjectList.Count() - 1; i >= 0; i--)
                 {
-                    g.level.gameObjectList[i].update();
-                    if (g.level.gameObjectList[i].removeFromGame)
+                    if (g.level.gameObjectList[i] != null && g.level.gameObjectList[i].removeFromGame)
                         g.level.gameObjectList.RemoveAt(i);
                 }
 

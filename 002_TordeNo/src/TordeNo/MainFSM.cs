@@ -76,7 +76,7 @@ namespace TordeNo
 			{
 				return;
 			}
-			if(g.intAdManager.getLastTimeDisplayedAd() != 0)
+			if(g.intAdManager == null || g.intAdManager.getLastTimeDisplayedAd() != 0)
 			{
 				return;
 			}

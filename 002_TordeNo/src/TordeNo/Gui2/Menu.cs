@@ -93,16 +93,23 @@ namespace TordeNo.Gui2
 		}
 
 		/// <summary>
-		/// The most recently added Container is the current one; with none yet, an empty rectangle
-		/// at (0,0) is returned.
+		/// The most recently added Container that no pop mark has closed is the current one; with
+		/// none, an empty rectangle at (0,0) is returned.
 		/// </summary>
 		public static Rectangle getCurrentContainerRect()
 		{
+			int pops = 0;
 			for (int i = currentMenu.itemList.Count() - 1; i >= 0; i--)
 			{
 				if (currentMenu.itemList[i] is Container)
 				{
-					return (currentMenu.itemList[i] as Container).rect;
+					Rectangle rect = (currentMenu.itemList[i] as Container).rect;
+					if (rect.Width == -1 && rect.Height == -1)
+						pops++;
+					else if (pops > 0)
+						pops--;
+					else
+						return rect;
 				}
 			}
 			return new Rectangle();
@@ -127,8 +134,8 @@ namespace TordeNo.Gui2
 
 		public static void popContainer()
 		{
-			// Rather than removing, a sentinel container at (-1,-1) is pushed, relative to the
-			// current one, and it becomes the current rectangle for later pushes.
+			// Rather than removing, a sentinel container of size (-1,-1) is pushed; it closes the
+			// current container, so the enclosing one is current again for later pushes.
 			pushContainer(new Rectangle(-1, -1, -1, -1));
 		}
 

@@ -108,8 +108,11 @@ namespace TordeNo.Menu
 						Sound.playSfx(Sound.accept);
 						TordeNo.g.menuManager.addMenu(new MenuStartLevel(true, false));
 						return false;
-				// "keyboard" has no case here, so that button does nothing; only "touch" closes
-				// the popup.
+				case "keyboard":
+						TordeNo.g.cfg.controlMethod = ControlMethod.Keyboard;
+						Sound.playSfx(Sound.accept);
+						TordeNo.g.backPressed = true;
+						return false;
 				case "touch":
 						Sound.playSfx(Sound.accept);
 						TordeNo.g.backPressed = true;
