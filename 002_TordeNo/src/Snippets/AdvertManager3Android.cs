@@ -190,8 +190,7 @@ namespace Snippets
 			{
 				//The rawData is pushed here instead of the callback
 				//in order to prevent lags when loading the game with a cached ad
-				var v = rawDataToBeLoaded;
-				rawDataToBeLoaded = null;
+				var v = System.Threading.Interlocked.Exchange(ref rawDataToBeLoaded, null);
 				if (v != null)
 				{
 					ThreadTools.runInUIThread( () => {

@@ -43,7 +43,7 @@ namespace Snippets
 		
 		static bool handleException (Exception e, string str = "")
 		{
-			if (!Debugger.IsAttached) {
+			if (Debugger.IsAttached) {
                 Debugger.Break();
 				return true;
 			}

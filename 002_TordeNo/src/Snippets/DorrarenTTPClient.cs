@@ -221,6 +221,7 @@ namespace Snippets
                     // are left unset and the caller sees null.
                     if (errorReceiving)
                     {
+                        socket.Close();
                         requestDone.Set();
                         return;
                     }
@@ -246,6 +247,7 @@ namespace Snippets
             }
             catch (Exception ex)
             {
+                socket.Close();
                 if (asyncCallback != null)
                     asyncCallback.Invoke(null, ex);
                 requestDone.Set();                
@@ -255,7 +257,7 @@ namespace Snippets
         private byte[] buildRequestString(string url)
         {
             Uri url2 = new Uri(url);
-            string host = url2.Host;
+            string host = url2.Authority;
             string urlPath = url2.PathAndQuery;
 
             string request = "";

@@ -34,6 +34,7 @@ namespace Snippets {
 
             MemoryStream ms = new MemoryStream();
             result.CopyTo(ms);
+            result.Dispose();
             // Builds a fresh stream over the bytes so it begins at position 0 for readers.
             ms = new MemoryStream(ms.ToArray());
             return ms;

@@ -20,6 +20,7 @@ namespace Snippets
 			if (ms == null) return false;
 			
 			ms.Seek(0, SeekOrigin.Begin);
+			Array.Clear(header, 0, 3);
 			ms.Read(header, 0, 3);
 			ms.Seek(0, SeekOrigin.Begin);
 

@@ -41,7 +41,7 @@ namespace Snippets {
         }
 
         public void replaceMenu(GenericMenu menu) {
-            if (currentMenu >= MaxStackedMenus)
+            if (currentMenu > MaxStackedMenus)
                 return;
             // Replaces the top entry; on an empty stack, index -1 would be used.
             currentMenu--;

@@ -92,14 +92,14 @@ namespace Snippets
 				GestureSample gestureSample = TouchPanel.ReadGesture();
 
 				// GestureSample is rebuilt because its fields are read-only. Position and Position2
-				// get the GUI transform and the Y offset; Delta/Delta2 stay in screen units.
+				// get the GUI transform and the Y offset; Delta/Delta2 get the zoom.
 				gestureSample = new GestureSample(
 					gestureSample.GestureType, 
 					gestureSample.Timestamp, 
                     screenPositionToGUI(new Vector2(gestureSample.Position.X, gestureSample.Position.Y)) + new Vector2(0, extraYOffset), 
                     screenPositionToGUI(gestureSample.Position2) + new Vector2(0, extraYOffset), 
-					gestureSample.Delta, 
-					gestureSample.Delta2);
+					screenDeltaToGame(gestureSample.Delta), 
+					screenDeltaToGame(gestureSample.Delta2));
 
 				gestureList.Add(gestureSample);
 			}

@@ -70,10 +70,10 @@ namespace Snippets
 		
 
 		//Set up help variables from a KMLTree, assuming the tree contains the appropriate data:
-		private void extractCharacterInformationFromFile(MemoryStream ms)
+		private bool extractCharacterInformationFromFile(MemoryStream ms)
 		{
 			// The table is built locally and only assigned to the field at the end, so any early
-			// return leaves the previous table (or null) in place.
+			// return (false) leaves the previous table (or null) in place.
 			Dictionary<char, CharacterInfo> charDict = new Dictionary<char, CharacterInfo>();
 
 			//ms will probably be compressed if it has been read from a font file. However,
@@ -85,11 +85,11 @@ namespace Snippets
 			KMLTree kt = KMLTree.createKMLTree(ms);
 			// Returning here leaves charDict unchanged, so print and getTextWidth return 0 if no
 			// table was loaded before.
-			if (kt == null) return; //error!
+			if (kt == null) return false; //error!
 
 			//get the charList subtree:
 			KMLTree ktList = kt.getSubtree("charList");
-			if (ktList == null) return; //error!
+			if (ktList == null) return false; //error!
 
 			//get the list's char trees and iterate it:
 			List<KMLTree> charTrees = ktList.findAll("char");
@@ -121,6 +121,7 @@ namespace Snippets
 			}
 
 			this.charDict = charDict;
+			return true;
 		}
 
 		public bool loadDorrarenFont(string resourceName)
@@ -137,8 +138,7 @@ namespace Snippets
 			// The character table is read from a file with the same name as the texture but with
 			// the fd4 extension.
 			MemoryStream ms = FileIO.readContentFile(fileName);
-			extractCharacterInformationFromFile(ms);
-			return true;
+			return extractCharacterInformationFromFile(ms);
 		}
 
 		//Print coordinates are the upper left point of the first letter.

@@ -32,12 +32,11 @@ namespace Snippets
 
         public static void draw(SpriteBatch batch, Rectangle rect, Color col, float depth = -1.0f)
         {
-            // -1 is the "no depth given" marker; the depth value itself is never passed on to the
-            // batch.
+            // -1 is the "no depth given" marker; any other depth is passed on to the batch.
             if (depth == -1.0f)
             batch.Draw(rectTex, rect, col);
             else
-            batch.Draw(rectTex, rect, null, col);
+            batch.Draw(rectTex, rect, null, col, 0f, Vector2.Zero, SpriteEffects.None, depth);
         }
     }
 }

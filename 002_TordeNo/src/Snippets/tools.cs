@@ -338,9 +338,8 @@ namespace Snippets
         {
             byte[] asbytes = Encoding.UTF8.GetBytes(str);
             int val = 0;
-            // The loop runs over str.Length, not the UTF-8 byte count, so multi-byte characters
-            // cut off trailing bytes. Null str throws.
-            for(int i = 0; i < str.Length; i++)
+            // The loop runs over every UTF-8 byte. Null str throws.
+            for(int i = 0; i < asbytes.Length; i++)
             {
                 int b = asbytes[i];
                 val = val + (b << (i % 8));

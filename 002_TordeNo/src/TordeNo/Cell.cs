@@ -251,6 +251,7 @@ namespace TordeNo{
 					// The still animation shows one fixed frame picked by giftColor, in the range
 					// 0 to 3.
 					animPlayer.currentFrame = giftColor;
+					timeToGlitter = Snippets.cpp.randBetween(80,420);
 					break;
 				case Anim.Glitter:
 					animPlayer.animSprites = GameGfx.goldGlitter;

@@ -71,7 +71,7 @@ namespace TordeNo
 			Point retu = new Point();
 			retu.X = pos.X / 32;
 			retu.Y = pos.Y / 32;
-			if(pos.X < 0)
+			if(pos.X < 0 && pos.X % 32 != 0)
 			{
 				--retu.X;
 			}
@@ -83,7 +83,7 @@ namespace TordeNo
 			Point retu = new Point();
 			retu.X = x / 32;
 			retu.Y = y / 32;
-			if(x < 0)
+			if(x < 0 && x % 32 != 0)
 			{
 				--retu.X;
 			}

@@ -39,11 +39,13 @@ namespace TordeNo.Networking
 			{
 				try
 				{
-					WebResponse response = request.EndGetResponse(ar);
-					Stream responseStream = response.GetResponseStream();
-					MemoryStream ms = new MemoryStream();
-					responseStream.CopyTo(ms);
-					writeDownloadedFile(ms.ToArray(), url);
+					using (WebResponse response = request.EndGetResponse(ar))
+					using (Stream responseStream = response.GetResponseStream())
+					{
+						MemoryStream ms = new MemoryStream();
+						responseStream.CopyTo(ms);
+						writeDownloadedFile(ms.ToArray(), url);
+					}
 				}
 				catch(Exception)
 				{
