@@ -347,10 +347,13 @@ namespace Com.Evnera.Adbuddiz.Sdk {
 			// The string is copied into a new Java string whose local reference is freed after the
 			// call, whether or not the result is used.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
-			// The returned local reference is owned by the result wrapper from here on.
-			global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError __ret = global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-			JNIEnv.DeleteLocalRef (native_p0);
-			return __ret;
+			try {
+				// The returned local reference is owned by the result wrapper from here on.
+				global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError __ret = global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+				return __ret;
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 		}
 
 		static IntPtr id_values;

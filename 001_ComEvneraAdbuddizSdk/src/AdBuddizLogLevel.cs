@@ -128,9 +128,12 @@ namespace Com.Evnera.Adbuddiz.Sdk
 			// The managed string is copied into a new Java string whose local reference must be
 			// deleted after the call, whether or not valueOf finds a match.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
-			global::Com.Evnera.Adbuddiz.Sdk.AdBuddizLogLevel __ret = global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizLogLevel> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-			JNIEnv.DeleteLocalRef (native_p0);
-			return __ret;
+			try {
+				global::Com.Evnera.Adbuddiz.Sdk.AdBuddizLogLevel __ret = global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizLogLevel> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+				return __ret;
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 		}
 
 

@@ -124,9 +124,12 @@ namespace Com.Evnera.Adbuddiz.Sdk.Model
 			// A new Java string is made from the argument and its local reference is deleted once
 			// valueOf returns.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
-			global::Com.Evnera.Adbuddiz.Sdk.Model.ABOrientation __ret = global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Model.ABOrientation> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-			JNIEnv.DeleteLocalRef (native_p0);
-			return __ret;
+			try {
+				global::Com.Evnera.Adbuddiz.Sdk.Model.ABOrientation __ret = global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Model.ABOrientation> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+				return __ret;
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 		}
 
 		static IntPtr id_values;
