@@ -111,8 +111,7 @@ namespace Com.Evnera.Adbuddiz.Sdk
                 id_isReadyToShowAd_Landroid_app_Activity_ = JNIEnv.GetStaticMethodID(class_ref, "isReadyToShowAd", "(Landroid/app/Activity;)Z");
             JValue[] __args = new JValue[1];
             __args[0] = new JValue(p0);
-            bool __ret = JNIEnv.CallStaticBooleanMethod(class_ref, id_isReadyToShowAd_Landroid_app_Activity_, __args);
-            return __ret;
+            return JNIEnv.CallStaticBooleanMethod(class_ref, id_isReadyToShowAd_Landroid_app_Activity_, __args);
         }
 
         /// <summary>

@@ -27,11 +27,10 @@ namespace Com.Evnera.Adbuddiz.Sdk {
 				// get the same ID.
 				if (ACTIVITY_PARAMETER_IS_NULL_jfieldId == IntPtr.Zero)
 					ACTIVITY_PARAMETER_IS_NULL_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "ACTIVITY_PARAMETER_IS_NULL", "Lcom/evnera/adbuddiz/sdk/AdBuddizError;");
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, ACTIVITY_PARAMETER_IS_NULL_jfieldId);
 				// TransferLocalRef hands the local reference from GetStaticObjectField to the
 				// wrapper, which then owns it; releasing it here as well would leave the wrapper
 				// with a dead handle.
-				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (JNIEnv.GetStaticObjectField (class_ref, ACTIVITY_PARAMETER_IS_NULL_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			// Writes the Java static field; the JNI signature must match the enum type exactly or
 			// the field lookup fails.
@@ -55,8 +54,7 @@ namespace Com.Evnera.Adbuddiz.Sdk {
 			get {
 				if (CONFIG_EXPIRED_jfieldId == IntPtr.Zero)
 					CONFIG_EXPIRED_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "CONFIG_EXPIRED", "Lcom/evnera/adbuddiz/sdk/AdBuddizError;");
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, CONFIG_EXPIRED_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (JNIEnv.GetStaticObjectField (class_ref, CONFIG_EXPIRED_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (CONFIG_EXPIRED_jfieldId == IntPtr.Zero)
@@ -75,8 +73,7 @@ namespace Com.Evnera.Adbuddiz.Sdk {
 			get {
 				if (CONFIG_NOT_READY_jfieldId == IntPtr.Zero)
 					CONFIG_NOT_READY_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "CONFIG_NOT_READY", "Lcom/evnera/adbuddiz/sdk/AdBuddizError;");
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, CONFIG_NOT_READY_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (JNIEnv.GetStaticObjectField (class_ref, CONFIG_NOT_READY_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (CONFIG_NOT_READY_jfieldId == IntPtr.Zero)
@@ -95,8 +92,7 @@ namespace Com.Evnera.Adbuddiz.Sdk {
 			get {
 				if (INVALID_PUBLISHER_KEY_jfieldId == IntPtr.Zero)
 					INVALID_PUBLISHER_KEY_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "INVALID_PUBLISHER_KEY", "Lcom/evnera/adbuddiz/sdk/AdBuddizError;");
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, INVALID_PUBLISHER_KEY_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (JNIEnv.GetStaticObjectField (class_ref, INVALID_PUBLISHER_KEY_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (INVALID_PUBLISHER_KEY_jfieldId == IntPtr.Zero)
@@ -115,8 +111,7 @@ namespace Com.Evnera.Adbuddiz.Sdk {
 			get {
 				if (MISSING_ADBUDDIZ_ACTIVITY_IN_MANIFEST_jfieldId == IntPtr.Zero)
 					MISSING_ADBUDDIZ_ACTIVITY_IN_MANIFEST_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "MISSING_ADBUDDIZ_ACTIVITY_IN_MANIFEST", "Lcom/evnera/adbuddiz/sdk/AdBuddizError;");
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, MISSING_ADBUDDIZ_ACTIVITY_IN_MANIFEST_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (JNIEnv.GetStaticObjectField (class_ref, MISSING_ADBUDDIZ_ACTIVITY_IN_MANIFEST_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (MISSING_ADBUDDIZ_ACTIVITY_IN_MANIFEST_jfieldId == IntPtr.Zero)
@@ -135,8 +130,7 @@ namespace Com.Evnera.Adbuddiz.Sdk {
 			get {
 				if (MISSING_INTERNET_PERMISSION_IN_MANIFEST_jfieldId == IntPtr.Zero)
 					MISSING_INTERNET_PERMISSION_IN_MANIFEST_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "MISSING_INTERNET_PERMISSION_IN_MANIFEST", "Lcom/evnera/adbuddiz/sdk/AdBuddizError;");
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, MISSING_INTERNET_PERMISSION_IN_MANIFEST_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (JNIEnv.GetStaticObjectField (class_ref, MISSING_INTERNET_PERMISSION_IN_MANIFEST_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (MISSING_INTERNET_PERMISSION_IN_MANIFEST_jfieldId == IntPtr.Zero)
@@ -155,8 +149,7 @@ namespace Com.Evnera.Adbuddiz.Sdk {
 			get {
 				if (MISSING_PUBLISHER_KEY_jfieldId == IntPtr.Zero)
 					MISSING_PUBLISHER_KEY_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "MISSING_PUBLISHER_KEY", "Lcom/evnera/adbuddiz/sdk/AdBuddizError;");
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, MISSING_PUBLISHER_KEY_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (JNIEnv.GetStaticObjectField (class_ref, MISSING_PUBLISHER_KEY_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (MISSING_PUBLISHER_KEY_jfieldId == IntPtr.Zero)
@@ -175,8 +168,7 @@ namespace Com.Evnera.Adbuddiz.Sdk {
 			get {
 				if (NO_MORE_AVAILABLE_ADS_jfieldId == IntPtr.Zero)
 					NO_MORE_AVAILABLE_ADS_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "NO_MORE_AVAILABLE_ADS", "Lcom/evnera/adbuddiz/sdk/AdBuddizError;");
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, NO_MORE_AVAILABLE_ADS_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (JNIEnv.GetStaticObjectField (class_ref, NO_MORE_AVAILABLE_ADS_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (NO_MORE_AVAILABLE_ADS_jfieldId == IntPtr.Zero)
@@ -195,8 +187,7 @@ namespace Com.Evnera.Adbuddiz.Sdk {
 			get {
 				if (NO_MORE_AVAILABLE_CACHED_ADS_jfieldId == IntPtr.Zero)
 					NO_MORE_AVAILABLE_CACHED_ADS_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "NO_MORE_AVAILABLE_CACHED_ADS", "Lcom/evnera/adbuddiz/sdk/AdBuddizError;");
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, NO_MORE_AVAILABLE_CACHED_ADS_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (JNIEnv.GetStaticObjectField (class_ref, NO_MORE_AVAILABLE_CACHED_ADS_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (NO_MORE_AVAILABLE_CACHED_ADS_jfieldId == IntPtr.Zero)
@@ -215,8 +206,7 @@ namespace Com.Evnera.Adbuddiz.Sdk {
 			get {
 				if (NO_NETWORK_AVAILABLE_jfieldId == IntPtr.Zero)
 					NO_NETWORK_AVAILABLE_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "NO_NETWORK_AVAILABLE", "Lcom/evnera/adbuddiz/sdk/AdBuddizError;");
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, NO_NETWORK_AVAILABLE_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (JNIEnv.GetStaticObjectField (class_ref, NO_NETWORK_AVAILABLE_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (NO_NETWORK_AVAILABLE_jfieldId == IntPtr.Zero)
@@ -235,8 +225,7 @@ namespace Com.Evnera.Adbuddiz.Sdk {
 			get {
 				if (PLACEMENT_BLOCKED_jfieldId == IntPtr.Zero)
 					PLACEMENT_BLOCKED_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "PLACEMENT_BLOCKED", "Lcom/evnera/adbuddiz/sdk/AdBuddizError;");
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, PLACEMENT_BLOCKED_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (JNIEnv.GetStaticObjectField (class_ref, PLACEMENT_BLOCKED_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (PLACEMENT_BLOCKED_jfieldId == IntPtr.Zero)
@@ -255,8 +244,7 @@ namespace Com.Evnera.Adbuddiz.Sdk {
 			get {
 				if (SHOW_AD_CALLS_TOO_CLOSE_jfieldId == IntPtr.Zero)
 					SHOW_AD_CALLS_TOO_CLOSE_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "SHOW_AD_CALLS_TOO_CLOSE", "Lcom/evnera/adbuddiz/sdk/AdBuddizError;");
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, SHOW_AD_CALLS_TOO_CLOSE_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (JNIEnv.GetStaticObjectField (class_ref, SHOW_AD_CALLS_TOO_CLOSE_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (SHOW_AD_CALLS_TOO_CLOSE_jfieldId == IntPtr.Zero)
@@ -275,8 +263,7 @@ namespace Com.Evnera.Adbuddiz.Sdk {
 			get {
 				if (UNKNOWN_EXCEPTION_RAISED_jfieldId == IntPtr.Zero)
 					UNKNOWN_EXCEPTION_RAISED_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "UNKNOWN_EXCEPTION_RAISED", "Lcom/evnera/adbuddiz/sdk/AdBuddizError;");
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, UNKNOWN_EXCEPTION_RAISED_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (JNIEnv.GetStaticObjectField (class_ref, UNKNOWN_EXCEPTION_RAISED_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (UNKNOWN_EXCEPTION_RAISED_jfieldId == IntPtr.Zero)
@@ -295,8 +282,7 @@ namespace Com.Evnera.Adbuddiz.Sdk {
 			get {
 				if (UNSUPPORTED_ANDROID_SDK_jfieldId == IntPtr.Zero)
 					UNSUPPORTED_ANDROID_SDK_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "UNSUPPORTED_ANDROID_SDK", "Lcom/evnera/adbuddiz/sdk/AdBuddizError;");
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, UNSUPPORTED_ANDROID_SDK_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (JNIEnv.GetStaticObjectField (class_ref, UNSUPPORTED_ANDROID_SDK_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (UNSUPPORTED_ANDROID_SDK_jfieldId == IntPtr.Zero)
@@ -349,8 +335,7 @@ namespace Com.Evnera.Adbuddiz.Sdk {
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			try {
 				// The returned local reference is owned by the result wrapper from here on.
-				global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError __ret = global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 			}

@@ -28,8 +28,7 @@ namespace Com.Evnera.Adbuddiz.Sdk
 					Error_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "Error", "Lcom/evnera/adbuddiz/sdk/AdBuddizLogLevel;");
 				// GetStaticObjectField returns a local reference, which TransferLocalRef hands to
 				// the wrapper so it is released there rather than here.
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, Error_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizLogLevel> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizLogLevel> (JNIEnv.GetStaticObjectField (class_ref, Error_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (Error_jfieldId == IntPtr.Zero)
@@ -54,8 +53,7 @@ namespace Com.Evnera.Adbuddiz.Sdk
 			get {
 				if (Info_jfieldId == IntPtr.Zero)
 					Info_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "Info", "Lcom/evnera/adbuddiz/sdk/AdBuddizLogLevel;");
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, Info_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizLogLevel> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizLogLevel> (JNIEnv.GetStaticObjectField (class_ref, Info_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (Info_jfieldId == IntPtr.Zero)
@@ -78,8 +76,7 @@ namespace Com.Evnera.Adbuddiz.Sdk
 			get {
 				if (Silent_jfieldId == IntPtr.Zero)
 					Silent_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "Silent", "Lcom/evnera/adbuddiz/sdk/AdBuddizLogLevel;");
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, Silent_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizLogLevel> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizLogLevel> (JNIEnv.GetStaticObjectField (class_ref, Silent_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (Silent_jfieldId == IntPtr.Zero)
@@ -129,8 +126,7 @@ namespace Com.Evnera.Adbuddiz.Sdk
 			// deleted after the call, whether or not valueOf finds a match.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			try {
-				global::Com.Evnera.Adbuddiz.Sdk.AdBuddizLogLevel __ret = global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizLogLevel> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.AdBuddizLogLevel> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 			}

@@ -44,7 +44,7 @@ namespace Com.Evnera.Adbuddiz.Sdk
 		/// </summary>
 		public IAdBuddizDelegateInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -94,7 +94,7 @@ namespace Com.Evnera.Adbuddiz.Sdk
 		{
 			if (id_didCacheAd == IntPtr.Zero)
 				id_didCacheAd = JNIEnv.GetMethodID (class_ref, "didCacheAd", "()V");
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_didCacheAd);
+			JNIEnv.CallVoidMethod (Handle, id_didCacheAd);
 		}
 
 		static Delegate cb_didHideAd;
@@ -116,7 +116,7 @@ namespace Com.Evnera.Adbuddiz.Sdk
 		{
 			if (id_didHideAd == IntPtr.Zero)
 				id_didHideAd = JNIEnv.GetMethodID (class_ref, "didHideAd", "()V");
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_didHideAd);
+			JNIEnv.CallVoidMethod (Handle, id_didHideAd);
 		}
 
 		static Delegate cb_didShowAd;
@@ -138,7 +138,7 @@ namespace Com.Evnera.Adbuddiz.Sdk
 		{
 			if (id_didShowAd == IntPtr.Zero)
 				id_didShowAd = JNIEnv.GetMethodID (class_ref, "didShowAd", "()V");
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_didShowAd);
+			JNIEnv.CallVoidMethod (Handle, id_didShowAd);
 		}
 
 		static Delegate cb_didClick;
@@ -160,7 +160,7 @@ namespace Com.Evnera.Adbuddiz.Sdk
 		{
 			if (id_didClick == IntPtr.Zero)
 				id_didClick = JNIEnv.GetMethodID (class_ref, "didClick", "()V");
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_didClick);
+			JNIEnv.CallVoidMethod (Handle, id_didClick);
 		}
 
 		static Delegate cb_didFailToShowAd_Lcom_evnera_adbuddiz_sdk_AdBuddizError_;
@@ -187,7 +187,7 @@ namespace Com.Evnera.Adbuddiz.Sdk
 		{
 			if (id_didFailToShowAd_Lcom_evnera_adbuddiz_sdk_AdBuddizError_ == IntPtr.Zero)
 				id_didFailToShowAd_Lcom_evnera_adbuddiz_sdk_AdBuddizError_ = JNIEnv.GetMethodID (class_ref, "didFailToShowAd", "(Lcom/evnera/adbuddiz/sdk/AdBuddizError;)V");
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_didFailToShowAd_Lcom_evnera_adbuddiz_sdk_AdBuddizError_, new JValue (p0));
+			JNIEnv.CallVoidMethod (Handle, id_didFailToShowAd_Lcom_evnera_adbuddiz_sdk_AdBuddizError_, new JValue (p0));
 		}
 
 	}

@@ -20,8 +20,7 @@ namespace Com.Evnera.Adbuddiz.Sdk.Model
 					BOTH_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "BOTH", "Lcom/evnera/adbuddiz/sdk/model/ABOrientation;");
 				// The local reference from GetStaticObjectField passes to the wrapper through
 				// TransferLocalRef, so it is not deleted here.
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, BOTH_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Model.ABOrientation> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Model.ABOrientation> (JNIEnv.GetStaticObjectField (class_ref, BOTH_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (BOTH_jfieldId == IntPtr.Zero)
@@ -40,8 +39,7 @@ namespace Com.Evnera.Adbuddiz.Sdk.Model
 			get {
 				if (LAND_jfieldId == IntPtr.Zero)
 					LAND_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "LAND", "Lcom/evnera/adbuddiz/sdk/model/ABOrientation;");
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, LAND_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Model.ABOrientation> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Model.ABOrientation> (JNIEnv.GetStaticObjectField (class_ref, LAND_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (LAND_jfieldId == IntPtr.Zero)
@@ -58,8 +56,7 @@ namespace Com.Evnera.Adbuddiz.Sdk.Model
 			get {
 				if (PORT_jfieldId == IntPtr.Zero)
 					PORT_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "PORT", "Lcom/evnera/adbuddiz/sdk/model/ABOrientation;");
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, PORT_jfieldId);
-				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Model.ABOrientation> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Model.ABOrientation> (JNIEnv.GetStaticObjectField (class_ref, PORT_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (PORT_jfieldId == IntPtr.Zero)
@@ -108,8 +105,7 @@ namespace Com.Evnera.Adbuddiz.Sdk.Model
 			// The argument is passed as its existing handle, so no local reference is made and
 			// none needs deleting; the result's local reference goes to the wrapper through
 			// TransferLocalRef.
-			global::Com.Evnera.Adbuddiz.Sdk.Model.ABOrientation __ret = global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Model.ABOrientation> (JNIEnv.CallStaticObjectMethod  (class_ref, id_otherOrientation_Lcom_evnera_adbuddiz_sdk_model_ABOrientation_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
-			return __ret;
+			return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Model.ABOrientation> (JNIEnv.CallStaticObjectMethod  (class_ref, id_otherOrientation_Lcom_evnera_adbuddiz_sdk_model_ABOrientation_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 		}
 
 
@@ -125,8 +121,7 @@ namespace Com.Evnera.Adbuddiz.Sdk.Model
 			// valueOf returns.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
 			try {
-				global::Com.Evnera.Adbuddiz.Sdk.Model.ABOrientation __ret = global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Model.ABOrientation> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Model.ABOrientation> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 			}

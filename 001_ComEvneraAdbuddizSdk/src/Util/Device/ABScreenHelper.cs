@@ -114,8 +114,7 @@ namespace Com.Evnera.Adbuddiz.Sdk.Util.Device
 						PHONE_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "PHONE", "Lcom/evnera/adbuddiz/sdk/util/device/ABScreenHelper$AssetType;");
 					// GetStaticObjectField returns a new local ref; TransferLocalRef hands it to
 					// the wrapper, which deletes it, so the caller must not release it again.
-					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, PHONE_jfieldId);
-					return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Util.Device.ABScreenHelper.AssetType> (__ret, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Util.Device.ABScreenHelper.AssetType> (JNIEnv.GetStaticObjectField (class_ref, PHONE_jfieldId), JniHandleOwnership.TransferLocalRef);
 				}
 				set {
 					if (PHONE_jfieldId == IntPtr.Zero)
@@ -140,8 +139,7 @@ namespace Com.Evnera.Adbuddiz.Sdk.Util.Device
 				get {
 					if (TABLET_jfieldId == IntPtr.Zero)
 						TABLET_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "TABLET", "Lcom/evnera/adbuddiz/sdk/util/device/ABScreenHelper$AssetType;");
-					IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, TABLET_jfieldId);
-					return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Util.Device.ABScreenHelper.AssetType> (__ret, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Util.Device.ABScreenHelper.AssetType> (JNIEnv.GetStaticObjectField (class_ref, TABLET_jfieldId), JniHandleOwnership.TransferLocalRef);
 				}
 				set {
 					if (TABLET_jfieldId == IntPtr.Zero)
@@ -204,8 +202,7 @@ namespace Com.Evnera.Adbuddiz.Sdk.Util.Device
 					__args [0] = new JValue (native_p0);
 					// The result is wrapped before the argument string is deleted, so the returned
 					// handle is taken over while it is still valid.
-					global::Com.Evnera.Adbuddiz.Sdk.Util.Device.ABScreenHelper.AssetType __ret = global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Util.Device.ABScreenHelper.AssetType> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
-					return __ret;
+					return global::Java.Lang.Object.GetObject<global::Com.Evnera.Adbuddiz.Sdk.Util.Device.ABScreenHelper.AssetType> (JNIEnv.CallStaticObjectMethod  (class_ref, id_valueOf_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 				} finally {
 					JNIEnv.DeleteLocalRef (native_p0);
 				}
@@ -224,58 +221,4 @@ namespace Com.Evnera.Adbuddiz.Sdk.Util.Device
 			}
 		}
 	}
-}
-
-namespace Java.Interop
-{
-	internal class __TypeRegistrations {
-
-		public static void RegisterPackages ()
-		{
-			// Both arrays are empty, so no package mappings are registered here and type lookup
-			// goes through the default registrations.
-			TypeManager.RegisterPackages (new string [0], new global::System.Converter<string, global::System.Type> [0]);
-		}
-
-		static global::System.Type Lookup (string[] mappings, string javaType)
-		{
-			// Returns null when javaType has no entry in mappings; that null is passed on rather
-			// than throwing.
-			string managedType = TypeManager.LookupTypeMapping (mappings, javaType);
-			if (managedType == null)
-				return null;
-			// Type.GetType also yields null if the mapped name cannot be loaded, so callers must
-			// handle null from either step.
-			return global::System.Type.GetType (managedType);
-		}
-	}
-}
-
-namespace Com.Evnera.Adbuddiz.Sdk
-{
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.evnera.adbuddiz.sdk']/interface[@name='AdBuddizDelegate']"
-	[global::Android.Runtime.Register ("com/evnera/adbuddiz/sdk/AdBuddizDelegate", "", "Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegateInvoker")]
-	public interface IAdBuddizDelegate : global::Android.Runtime.IJavaObject, IDisposable {
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk']/interface[@name='AdBuddizDelegate']/method[@name='didCacheAd' and count(parameter)=0]"
-		[Register ("didCacheAd", "()V", "GetDidCacheAdHandler:Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegateInvoker, adBuddizBindings")]
-		void DidCacheAd ();
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk']/interface[@name='AdBuddizDelegate']/method[@name='didClick' and count(parameter)=0]"
-		[Register ("didClick", "()V", "GetDidClickHandler:Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegateInvoker, adBuddizBindings")]
-		void DidClick ();
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk']/interface[@name='AdBuddizDelegate']/method[@name='didFailToShowAd' and count(parameter)=1 and parameter[1][@type='com.evnera.adbuddiz.sdk.AdBuddizError']]"
-		[Register ("didFailToShowAd", "(Lcom/evnera/adbuddiz/sdk/AdBuddizError;)V", "GetDidFailToShowAd_Lcom_evnera_adbuddiz_sdk_AdBuddizError_Handler:Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegateInvoker, adBuddizBindings")]
-		void DidFailToShowAd (global::Com.Evnera.Adbuddiz.Sdk.AdBuddizError p0);
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk']/interface[@name='AdBuddizDelegate']/method[@name='didHideAd' and count(parameter)=0]"
-		[Register ("didHideAd", "()V", "GetDidHideAdHandler:Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegateInvoker, adBuddizBindings")]
-		void DidHideAd ();
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.evnera.adbuddiz.sdk']/interface[@name='AdBuddizDelegate']/method[@name='didShowAd' and count(parameter)=0]"
-		[Register ("didShowAd", "()V", "GetDidShowAdHandler:Com.Evnera.Adbuddiz.Sdk.IAdBuddizDelegateInvoker, adBuddizBindings")]
-		void DidShowAd ();
-	}
-
 }
