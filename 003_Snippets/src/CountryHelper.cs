@@ -297,14 +297,14 @@ namespace Snippets
             }
         }
 
-        public static string getCountryCode(string cnt)
+        public static string getCountryCode(string countryName)
         {
             string value;
 
-            bool found = dict.TryGetValue(cnt, out value);
+            bool found = dict.TryGetValue(countryName, out value);
             if (!found)
             {
-                missingString = missingString + cnt + "\n";
+                missingString = missingString + countryName + "\n";
             }
 
             return value;

@@ -69,10 +69,10 @@ namespace Snippets
             return nByte * 8 + nBit;
         }
 
-        public void setCurrentBit(int actualBit)
+        public void setCurrentBit(int currentBit)
         {
-            nBit = (actualBit & 7);
-            nByte = actualBit / 8;
+            nBit = (currentBit & 7);
+            nByte = currentBit / 8;
         }
     }
 }

@@ -29,16 +29,14 @@ public class DeterministicRandom {
     }
 
     public float getFloatBetween(float f1, float f2) {
-        float t = (float)getFloat();
-        float f = f1 + (f2 - f1) * t;
-        return f;
+        float t = getFloat();
+        return f1 + (f2 - f1) * t;
     }
 
     public int getIntBetween(int v1, int v2) {
-        float t = (float)getFloat();
+        float t = getFloat();
         // t is below 1, so for small ranges v2 itself is not returned; e.g. (0, 100) yields 0..99.
-        int res = (int)(v1 + (int)((v2 - v1) * t));
-        return res;
+        return v1 + (int)((v2 - v1) * t);
     }
 
     public int randBetween(int v1, int v2) {
@@ -61,7 +59,7 @@ public class DeterministicRandom {
     //float from 0..100
     public bool chance(float percentage0100) {
         int n = getIntBetween(0, 100);
-        if ((float)n < percentage0100) {
+        if (n < percentage0100) {
             return true;
         }
         return false;

@@ -55,7 +55,7 @@ namespace Snippets
             return key.getCurrentBit();
         }
 
-        void decryptToString(byte[] data, byte[] _key, int firstBit)
+        void dorrarenDecrypt(byte[] data, byte[] _key, int firstBit)
         {
             int i, j, k;
             byte b;
@@ -114,8 +114,7 @@ namespace Snippets
         {
             byte[] buff = encryptToArray(data, maskedPassword);
 
-            string resStr = System.Convert.ToBase64String(buff);
-            return resStr;
+            return System.Convert.ToBase64String(buff);
         }
 
         public byte[] encryptToArray(string inputString, string maskedPassword)
@@ -198,7 +197,7 @@ namespace Snippets
                 newB[j] = encryptedData[j + 20];
             }
 
-            decryptToString(newB, key, n);
+            dorrarenDecrypt(newB, key, n);
 
             byte[] md5 = MD5.MD5Core.GetHash(newB);
             for (j = 0; j < 16; j++)

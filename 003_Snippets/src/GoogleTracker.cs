@@ -92,8 +92,8 @@ public class GoogleTracker {
                 if (exitApp()) {
                     return;
                 }
-                var streamWriter = httpWebRequest.EndGetRequestStream(ar);
-                using (var writer = new StreamWriter(streamWriter)) {
+                var requestStream = httpWebRequest.EndGetRequestStream(ar);
+                using (var writer = new StreamWriter(requestStream)) {
                     // Form body: protocol version v=1, tracking id, client id, app name, hit type,
                     // screen name (cd) and app version; z is a random cache buster.
                     string str = string.Format("v=1");
@@ -160,8 +160,8 @@ public class GoogleTracker {
                 return;
             }
             try {
-                var streamWriter = httpWebRequest.EndGetRequestStream(ar);
-                using (var writer = new StreamWriter(streamWriter)) {
+                var requestStream = httpWebRequest.EndGetRequestStream(ar);
+                using (var writer = new StreamWriter(requestStream)) {
                     string str = string.Format("v=1");
                     str += string.Format("&tid={0}", trackingID);
                     str += string.Format("&cid={0}", userID);
@@ -232,8 +232,8 @@ public class GoogleTracker {
                     return;
                 }
                 try {
-                    var streamWriter = httpWebRequest.EndGetRequestStream(ar);
-                    using (var writer = new StreamWriter(streamWriter)) {
+                    var requestStream = httpWebRequest.EndGetRequestStream(ar);
+                    using (var writer = new StreamWriter(requestStream)) {
                         str = string.Format("v=1");
                         str += string.Format("&tid={0}", trackingID);
                         str += string.Format("&cid={0}", userID);

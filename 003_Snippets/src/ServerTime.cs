@@ -60,8 +60,7 @@ public static class ServerTime {
         // E.g. the server said 12:00:00 and 90 s of device time passed, giving 12:01:30.
         TimeSpan elapsedTime = Stopwatch.GetElapsedTime(phoneRelativeStartTime);
 
-        DateTime serverNow = serverStartTime.Add(elapsedTime);
-        return serverNow;
+        return serverStartTime.Add(elapsedTime);
     }
 
     public static string getServerTimeAsSQLString() {
@@ -78,7 +77,7 @@ public static class ServerTime {
         }
         // Uses slashes rather than the dashes setServerTime parses, so this text cannot be fed
         // back into it.
-        string sqlTime = String.Format("{0:0000}/{1:00}/{2:00} {3:00}:{4:00}:{5:00}",
+        return String.Format("{0:0000}/{1:00}/{2:00} {3:00}:{4:00}:{5:00}",
             serverNow.Year,
             serverNow.Month,
             serverNow.Day,
@@ -86,15 +85,12 @@ public static class ServerTime {
             serverNow.Minute,
             serverNow.Second
             );
-        return sqlTime;
     }
 
     public static int getSecondsSinceMidnight() {
         DateTime st = ServerTime.getServerTime();
         // E.g. 01:02:03 gives 3723.
-        int secondsSinceMidnight =
-            st.Hour * 60 * 60 + st.Minute * 60 + st.Second;
-        return secondsSinceMidnight;
+        return st.Hour * 60 * 60 + st.Minute * 60 + st.Second;
     }
 }
 

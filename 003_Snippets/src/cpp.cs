@@ -146,8 +146,7 @@ namespace Snippets
         public static int randBetween(int v1, int v2)
         {
             float p = fRand();
-            int res = (int)(v1 + (v2 - v1) * p);
-            return res;
+            return (int)(v1 + (v2 - v1) * p);
         }
 
 
