@@ -18,7 +18,7 @@ namespace Com.Beldarex
 				id_actionComplete_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "actionComplete", "(Ljava/lang/String;)V");
 			// A null string stays null. Any other string is passed on with its own text, so Java
 			// receives a string with the same characters.
-			IntPtr native_p0 = JNIEnv.NewString ((p0 != null) ? p0 + "" : null);
+			IntPtr native_p0 = JNIEnv.NewString (p0);
 			JNIEnv.CallVoidMethod  (Handle, id_actionComplete_Ljava_lang_String_, new JValue (native_p0));
 			// Frees the local reference made by NewString. It must run after the call returns,
 			// because Java reads the string during the call. Freeing it keeps repeated calls from
@@ -99,7 +99,7 @@ namespace Com.Beldarex
 			// freed after the call.
 			if (id_enablePaidAppWithActionID_Ljava_lang_String_ == IntPtr.Zero)
 				id_enablePaidAppWithActionID_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "enablePaidAppWithActionID", "(Ljava/lang/String;)V");
-			IntPtr native_p0 = JNIEnv.NewString ((p0 != null) ? p0 + "" : null);
+			IntPtr native_p0 = JNIEnv.NewString (p0);
 			JNIEnv.CallVoidMethod  (Handle, id_enablePaidAppWithActionID_Ljava_lang_String_, new JValue (native_p0));
 			JNIEnv.DeleteLocalRef (native_p0);
 		}
@@ -167,9 +167,7 @@ namespace Com.Beldarex
 			set {
 				if (id_setUserID_Ljava_lang_String_ == IntPtr.Zero)
 					id_setUserID_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setUserID", "(Ljava/lang/String;)V");
-				// Unlike the other string members, this setter passes value straight to NewString
-				// without the null test. The local reference is still released right after the
-				// call.
+				// The local reference is released right after the call.
 				IntPtr native_value = JNIEnv.NewString (value);
 				JNIEnv.CallVoidMethod (Handle, id_setUserID_Ljava_lang_String_, new JValue (native_value));
 				// Released only after setUserID returns, for the same reason as the other string
@@ -208,7 +206,7 @@ namespace Com.Beldarex
 			// Separate ID from the Activity overload, because the signatures differ.
 			if (id_getDisplayAdWithCurrencyID_Ljava_lang_String_Lcom_beldarex_BeldarexDisplayAdNotifier_ == IntPtr.Zero)
 				id_getDisplayAdWithCurrencyID_Ljava_lang_String_Lcom_beldarex_BeldarexDisplayAdNotifier_ = JNIEnv.GetMethodID (class_ref, "getDisplayAdWithCurrencyID", "(Ljava/lang/String;Lcom/beldarex/BeldarexDisplayAdNotifier;)V");
-			IntPtr native_p0 = JNIEnv.NewString ((p0 != null) ? p0 + "" : null);
+			IntPtr native_p0 = JNIEnv.NewString (p0);
 			JNIEnv.CallVoidMethod  (Handle, id_getDisplayAdWithCurrencyID_Ljava_lang_String_Lcom_beldarex_BeldarexDisplayAdNotifier_, new JValue (native_p0), new JValue (p1));
 			JNIEnv.DeleteLocalRef (native_p0);
 		}
@@ -221,7 +219,7 @@ namespace Com.Beldarex
 				id_getDisplayAdWithCurrencyID_Landroid_app_Activity_Ljava_lang_String_Lcom_beldarex_BeldarexDisplayAdNotifier_ = JNIEnv.GetMethodID (class_ref, "getDisplayAdWithCurrencyID", "(Landroid/app/Activity;Ljava/lang/String;Lcom/beldarex/BeldarexDisplayAdNotifier;)V");
 			// Only the string argument needs a fresh local reference. The Activity and the
 			// notifier already have Java handles owned by their wrappers.
-			IntPtr native_p1 = JNIEnv.NewString ((p1 != null) ? p1 + "" : null);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
 			JNIEnv.CallVoidMethod  (Handle, id_getDisplayAdWithCurrencyID_Landroid_app_Activity_Ljava_lang_String_Lcom_beldarex_BeldarexDisplayAdNotifier_, new JValue (p0), new JValue (native_p1), new JValue (p2));
 			// Frees only the string made here. The caller still owns p0 and p2.
 			JNIEnv.DeleteLocalRef (native_p1);
@@ -245,7 +243,7 @@ namespace Com.Beldarex
 			// Same string lifecycle as the other string members: convert, call, then release.
 			if (id_getFullScreenAdWithCurrencyID_Ljava_lang_String_Lcom_beldarex_BeldarexFullScreenAdNotifier_ == IntPtr.Zero)
 				id_getFullScreenAdWithCurrencyID_Ljava_lang_String_Lcom_beldarex_BeldarexFullScreenAdNotifier_ = JNIEnv.GetMethodID (class_ref, "getFullScreenAdWithCurrencyID", "(Ljava/lang/String;Lcom/beldarex/BeldarexFullScreenAdNotifier;)V");
-			IntPtr native_p0 = JNIEnv.NewString ((p0 != null) ? p0 + "" : null);
+			IntPtr native_p0 = JNIEnv.NewString (p0);
 			JNIEnv.CallVoidMethod  (Handle, id_getFullScreenAdWithCurrencyID_Ljava_lang_String_Lcom_beldarex_BeldarexFullScreenAdNotifier_, new JValue (native_p0), new JValue (p1));
 			JNIEnv.DeleteLocalRef (native_p0);
 		}
@@ -271,8 +269,8 @@ namespace Com.Beldarex
 				id_requestBeldarexConnect_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "requestBeldarexConnect", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)Z");
 			// Both strings are converted before the call and must both be released afterward. An
 			// exception in between would leave them unreleased until the native frame returns.
-			IntPtr native_p1 = JNIEnv.NewString ((p1 != null) ? p1 + "" : null);
-			IntPtr native_p2 = JNIEnv.NewString ((p2 != null) ? p2 + "" : null);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
 			// The result is stored before the local references are freed, so cleanup cannot affect
 			// the value returned.
 			bool __ret = JNIEnv.CallStaticBooleanMethod  (class_ref, id_requestBeldarexConnect_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_, new JValue (p0), new JValue (native_p1), new JValue (native_p2));
@@ -290,8 +288,8 @@ namespace Com.Beldarex
 			// The caller keeps ownership of the table.
 			if (id_requestBeldarexConnect_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Ljava_util_Hashtable_ == IntPtr.Zero)
 				id_requestBeldarexConnect_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Ljava_util_Hashtable_ = JNIEnv.GetStaticMethodID (class_ref, "requestBeldarexConnect", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;Ljava/util/Hashtable;)Z");
-			IntPtr native_p1 = JNIEnv.NewString ((p1 != null) ? p1 + "" : null);
-			IntPtr native_p2 = JNIEnv.NewString ((p2 != null) ? p2 + "" : null);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
 			// The Hashtable is passed as a Java object, so only a Java.Util.Hashtable wrapper fits
 			// here, not a managed dictionary.
 			bool __ret = JNIEnv.CallStaticBooleanMethod  (class_ref, id_requestBeldarexConnect_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Ljava_util_Hashtable_, new JValue (p0), new JValue (native_p1), new JValue (native_p2), new JValue (p3));
@@ -308,8 +306,8 @@ namespace Com.Beldarex
 			// like the Hashtable.
 			if (id_requestBeldarexConnect_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Ljava_util_Hashtable_Lcom_beldarex_BeldarexConnectNotifier_ == IntPtr.Zero)
 				id_requestBeldarexConnect_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Ljava_util_Hashtable_Lcom_beldarex_BeldarexConnectNotifier_ = JNIEnv.GetStaticMethodID (class_ref, "requestBeldarexConnect", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;Ljava/util/Hashtable;Lcom/beldarex/BeldarexConnectNotifier;)Z");
-			IntPtr native_p1 = JNIEnv.NewString ((p1 != null) ? p1 + "" : null);
-			IntPtr native_p2 = JNIEnv.NewString ((p2 != null) ? p2 + "" : null);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
 			// Argument order is Context, string, string, Hashtable, notifier. It matches the
 			// registered signature, and changing either one alone breaks the call at run time.
 			bool __ret = JNIEnv.CallStaticBooleanMethod  (class_ref, id_requestBeldarexConnect_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Ljava_util_Hashtable_Lcom_beldarex_BeldarexConnectNotifier_, new JValue (p0), new JValue (native_p1), new JValue (native_p2), new JValue (p3), new JValue (p4));
@@ -326,8 +324,8 @@ namespace Com.Beldarex
 				id_sendIAPEvent_Ljava_lang_String_FILjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "sendIAPEvent", "(Ljava/lang/String;FILjava/lang/String;)V");
 			// The two strings sit at positions one and four of the signature. Both are converted
 			// first so the call can pass all four arguments in signature order.
-			IntPtr native_p0 = JNIEnv.NewString ((p0 != null) ? p0 + "" : null);
-			IntPtr native_p3 = JNIEnv.NewString ((p3 != null) ? p3 + "" : null);
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p3 = JNIEnv.NewString (p3);
 			// The arguments are (String, float, int, String), as the signature
 			// "(Ljava/lang/String;FILjava/lang/String;)V" requires. Swapping p1 and p2 would send
 			// the wrong kinds of values, because JValue does not check them against the signature.
@@ -367,7 +365,7 @@ namespace Com.Beldarex
 				id_setDisplayAdSize_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setDisplayAdSize", "(Ljava/lang/String;)V");
 			// The size is sent as a string, exactly as given. This binding does not check its
 			// format.
-			IntPtr native_p0 = JNIEnv.NewString ((p0 != null) ? p0 + "" : null);
+			IntPtr native_p0 = JNIEnv.NewString (p0);
 			JNIEnv.CallVoidMethod  (Handle, id_setDisplayAdSize_Ljava_lang_String_, new JValue (native_p0));
 			JNIEnv.DeleteLocalRef (native_p0);
 		}
@@ -452,7 +450,7 @@ namespace Com.Beldarex
 			// The bool becomes the JNI boolean that the "Z" in the signature stands for.
 			if (id_showOffersWithCurrencyID_Ljava_lang_String_Z == IntPtr.Zero)
 				id_showOffersWithCurrencyID_Ljava_lang_String_Z = JNIEnv.GetMethodID (class_ref, "showOffersWithCurrencyID", "(Ljava/lang/String;Z)V");
-			IntPtr native_p0 = JNIEnv.NewString ((p0 != null) ? p0 + "" : null);
+			IntPtr native_p0 = JNIEnv.NewString (p0);
 			JNIEnv.CallVoidMethod  (Handle, id_showOffersWithCurrencyID_Ljava_lang_String_Z, new JValue (native_p0), new JValue (p1));
 			JNIEnv.DeleteLocalRef (native_p0);
 		}
@@ -465,7 +463,7 @@ namespace Com.Beldarex
 				id_showOffersWithCurrencyID_Ljava_lang_String_ZLcom_beldarex_BeldarexOffersNotifier_ = JNIEnv.GetMethodID (class_ref, "showOffersWithCurrencyID", "(Ljava/lang/String;ZLcom/beldarex/BeldarexOffersNotifier;)V");
 			// The string is converted before the call and released after it. The bool and the
 			// notifier pass as values and handles.
-			IntPtr native_p0 = JNIEnv.NewString ((p0 != null) ? p0 + "" : null);
+			IntPtr native_p0 = JNIEnv.NewString (p0);
 			JNIEnv.CallVoidMethod  (Handle, id_showOffersWithCurrencyID_Ljava_lang_String_ZLcom_beldarex_BeldarexOffersNotifier_, new JValue (native_p0), new JValue (p1), new JValue (p2));
 			JNIEnv.DeleteLocalRef (native_p0);
 		}

@@ -64,10 +64,9 @@ namespace Com.Beldarex {
 				// another thread returns the same ID.
 				if (CONNECT_FLAG_DEFAULTS_jfieldId == IntPtr.Zero)
 					CONNECT_FLAG_DEFAULTS_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "CONNECT_FLAG_DEFAULTS", "Ljava/util/Hashtable;");
-				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, CONNECT_FLAG_DEFAULTS_jfieldId);
 				// TransferLocalRef hands the local reference from GetStaticObjectField to the
 				// wrapper, so it is not deleted here.
-				return global::Java.Lang.Object.GetObject<global::Java.Util.Hashtable> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Java.Util.Hashtable> (JNIEnv.GetStaticObjectField (class_ref, CONNECT_FLAG_DEFAULTS_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (CONNECT_FLAG_DEFAULTS_jfieldId == IntPtr.Zero)

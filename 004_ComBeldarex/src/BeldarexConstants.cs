@@ -7,16 +7,16 @@ namespace Com.Beldarex {
 	public class BeldarexConstants : global::Java.Lang.Object {
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='BeldarexConstants']/field[@name='ACTIVITY_RESULT_NON_ADUNIT_ACTIVITY_CODE']"
 		[Register ("ACTIVITY_RESULT_NON_ADUNIT_ACTIVITY_CODE")]
-		public const int ActivityResultNonAdunitActivityCode = (int) 999;
+		public const int ActivityResultNonAdunitActivityCode = 999;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='BeldarexConstants']/field[@name='BANNER_AD_REFERSH_TIME']"
 		[Register ("BANNER_AD_REFERSH_TIME")]
-		public const long BannerAdRefershTime = (long) 60000;
+		public const long BannerAdRefershTime = 60000;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='BeldarexConstants']/field[@name='DATABASE_NAME']"
 		[Register ("DATABASE_NAME")]
 		public const string DatabaseName = "BeldarexLocalDB.sql";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='BeldarexConstants']/field[@name='DATABASE_VERSION']"
 		[Register ("DATABASE_VERSION")]
-		public const int DatabaseVersion = (int) 720;
+		public const int DatabaseVersion = 720;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='BeldarexConstants']/field[@name='EXTRA_AD_UNIT_CALLBACK_ID']"
 		[Register ("EXTRA_AD_UNIT_CALLBACK_ID")]
 		public const string ExtraAdUnitCallbackId = "AD_UNIT_CALLBACK_ID";
@@ -67,7 +67,7 @@ namespace Com.Beldarex {
 		public const string FeaturedAppLegacy = "featured_app_legacy";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='BeldarexConstants']/field[@name='PAID_APP_TIME']"
 		[Register ("PAID_APP_TIME")]
-		public const long PaidAppTime = (long) 900000;
+		public const long PaidAppTime = 900000;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='BeldarexConstants']/field[@name='PREF_CONTAINS_EXTERNAL_DATA']"
 		[Register ("PREF_CONTAINS_EXTERNAL_DATA")]
 		public const string PrefContainsExternalData = "containsExternalData";
@@ -91,13 +91,13 @@ namespace Com.Beldarex {
 		public const string PrefBeldarexCache = "beldarexCacheData";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='BeldarexConstants']/field[@name='RESUME_TIMER_INCREMENT']"
 		[Register ("RESUME_TIMER_INCREMENT")]
-		public const long ResumeTimerIncrement = (long) 10000;
+		public const long ResumeTimerIncrement = 10000;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='BeldarexConstants']/field[@name='RESUME_TOTAL_TIME']"
 		[Register ("RESUME_TOTAL_TIME")]
-		public const long ResumeTotalTime = (long) 1200000;
+		public const long ResumeTotalTime = 1200000;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='BeldarexConstants']/field[@name='SESSION_ID_INACTIVITY_TIME']"
 		[Register ("SESSION_ID_INACTIVITY_TIME")]
-		public const long SessionIdInactivityTime = (long) 1800000;
+		public const long SessionIdInactivityTime = 1800000;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='BeldarexConstants']/field[@name='BELDAREX_CACHE_HEADER']"
 		[Register ("BELDAREX_CACHE_HEADER")]
 		public const string BeldarexCacheHeader = "x-beldarex-cacheable-assets";
@@ -106,13 +106,13 @@ namespace Com.Beldarex {
 		public const string BeldarexEventDebugHeader = "X-Beldarex-Debug";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='BeldarexConstants']/field[@name='THREATMETRIX_CONNECT_OPTIONS']"
 		[Register ("THREATMETRIX_CONNECT_OPTIONS")]
-		public const int ThreatmetrixConnectOptions = (int) 3097;
+		public const int ThreatmetrixConnectOptions = 3097;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='BeldarexConstants']/field[@name='THROTTLE_GET_TAP_POINTS_INTERVAL']"
 		[Register ("THROTTLE_GET_TAP_POINTS_INTERVAL")]
-		public const long ThrottleGetTapPointsInterval = (long) 60000;
+		public const long ThrottleGetTapPointsInterval = 60000;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='BeldarexConstants']/field[@name='TIMER_INCREMENT']"
 		[Register ("TIMER_INCREMENT")]
-		public const long TimerIncrement = (long) 10000;
+		public const long TimerIncrement = 10000;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='BeldarexConstants']/field[@name='TJC_ADVERTISING_ID']"
 		[Register ("TJC_ADVERTISING_ID")]
 		public const string TjcAdvertisingId = "advertising_id";
@@ -298,7 +298,7 @@ namespace Com.Beldarex {
 		public const string TjcInstallId = "install_id";
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='BeldarexConstants']/field[@name='TJC_LIBRARY_VERSION_INT']"
 		[Register ("TJC_LIBRARY_VERSION_INT")]
-		public const int TjcLibraryVersionInt = (int) 1020;
+		public const int TjcLibraryVersionInt = 1020;
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='BeldarexConstants']/field[@name='TJC_LIBRARY_VERSION_NUMBER']"
 		[Register ("TJC_LIBRARY_VERSION_NUMBER")]
 		public const string TjcLibraryVersionNumber = "10.2.0";

@@ -7,8 +7,7 @@ namespace Com.Beldarex {
 	[global::Android.Runtime.Register ("com/beldarex/BeldarexFullScreenAd", DoNotGenerateAcw=true)]
 	public class BeldarexFullScreenAd : Java.Lang.Object {
 		/// <summary>
-		/// Cache for the Java class reference, filled on the first read of class_ref; it hides the
-		/// base class field so that this type resolves its own Java class.
+		/// Cache for the Java class reference, filled on the first read of class_ref.
 		/// </summary>
 		internal static new IntPtr java_class_handle;
 		internal static new IntPtr class_ref {

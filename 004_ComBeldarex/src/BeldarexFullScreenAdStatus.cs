@@ -17,8 +17,8 @@ namespace Com.Beldarex {
 		[Register ("STATUS_SERVER_ERROR")]
 		public const int StatusServerError = 3;
 		/// <summary>
-		/// Cache for the Java class reference of the status class, kept apart from the base class
-		/// field in the same way as in BeldarexFullScreenAd.
+		/// Cache for the Java class reference of the status class, filled on the first read of
+		/// class_ref.
 		/// </summary>
 		internal static new IntPtr java_class_handle;
 		internal static new IntPtr class_ref {

@@ -89,15 +89,14 @@ namespace Com.Beldarex {
 
 		IntPtr id_contentDidDisappear_Lcom_beldarex_TJEvent_;
 		/// <summary>
-		/// A null p0 is passed to Java as a null reference; the cast selects the object overload of
-		/// JValue.
+		/// A null p0 is passed to Java as a null reference.
 		/// </summary>
 		public void ContentDidDisappear (TJEvent p0)
 		{
 			if (id_contentDidDisappear_Lcom_beldarex_TJEvent_ == IntPtr.Zero)
 				id_contentDidDisappear_Lcom_beldarex_TJEvent_ = JNIEnv.GetMethodID (class_ref, "contentDidDisappear", "(Lcom/beldarex/TJEvent;)V");
 			JValue[] __args = new JValue [1];
-			__args [0] = new JValue ((IJavaObject) p0);
+			__args [0] = new JValue (p0);
 			JNIEnv.CallVoidMethod (Handle, id_contentDidDisappear_Lcom_beldarex_TJEvent_, __args);
 		}
 
@@ -122,7 +121,7 @@ namespace Com.Beldarex {
 			if (id_contentDidShow_Lcom_beldarex_TJEvent_ == IntPtr.Zero)
 				id_contentDidShow_Lcom_beldarex_TJEvent_ = JNIEnv.GetMethodID (class_ref, "contentDidShow", "(Lcom/beldarex/TJEvent;)V");
 			JValue[] __args = new JValue [1];
-			__args [0] = new JValue ((IJavaObject) p0);
+			__args [0] = new JValue (p0);
 			JNIEnv.CallVoidMethod (Handle, id_contentDidShow_Lcom_beldarex_TJEvent_, __args);
 		}
 
@@ -154,7 +153,7 @@ namespace Com.Beldarex {
 			if (id_contentIsReady_Lcom_beldarex_TJEvent_I == IntPtr.Zero)
 				id_contentIsReady_Lcom_beldarex_TJEvent_I = JNIEnv.GetMethodID (class_ref, "contentIsReady", "(Lcom/beldarex/TJEvent;I)V");
 			JValue[] __args = new JValue [2];
-			__args [0] = new JValue ((IJavaObject) p0);
+			__args [0] = new JValue (p0);
 			__args [1] = new JValue (p1);
 			JNIEnv.CallVoidMethod (Handle, id_contentIsReady_Lcom_beldarex_TJEvent_I, __args);
 		}
@@ -185,8 +184,8 @@ namespace Com.Beldarex {
 			if (id_didRequestAction_Lcom_beldarex_TJEvent_Lcom_beldarex_TJEventRequest_ == IntPtr.Zero)
 				id_didRequestAction_Lcom_beldarex_TJEvent_Lcom_beldarex_TJEventRequest_ = JNIEnv.GetMethodID (class_ref, "didRequestAction", "(Lcom/beldarex/TJEvent;Lcom/beldarex/TJEventRequest;)V");
 			JValue[] __args = new JValue [2];
-			__args [0] = new JValue ((IJavaObject) p0);
-			__args [1] = new JValue ((IJavaObject) p1);
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
 			JNIEnv.CallVoidMethod (Handle, id_didRequestAction_Lcom_beldarex_TJEvent_Lcom_beldarex_TJEventRequest_, __args);
 		}
 
@@ -217,7 +216,7 @@ namespace Com.Beldarex {
 			if (id_sendEventCompleted_Lcom_beldarex_TJEvent_Z == IntPtr.Zero)
 				id_sendEventCompleted_Lcom_beldarex_TJEvent_Z = JNIEnv.GetMethodID (class_ref, "sendEventCompleted", "(Lcom/beldarex/TJEvent;Z)V");
 			JValue[] __args = new JValue [2];
-			__args [0] = new JValue ((IJavaObject) p0);
+			__args [0] = new JValue (p0);
 			__args [1] = new JValue (p1);
 			JNIEnv.CallVoidMethod (Handle, id_sendEventCompleted_Lcom_beldarex_TJEvent_Z, __args);
 		}
@@ -247,8 +246,8 @@ namespace Com.Beldarex {
 			if (id_sendEventFail_Lcom_beldarex_TJEvent_Lcom_beldarex_TJError_ == IntPtr.Zero)
 				id_sendEventFail_Lcom_beldarex_TJEvent_Lcom_beldarex_TJError_ = JNIEnv.GetMethodID (class_ref, "sendEventFail", "(Lcom/beldarex/TJEvent;Lcom/beldarex/TJError;)V");
 			JValue[] __args = new JValue [2];
-			__args [0] = new JValue ((IJavaObject) p0);
-			__args [1] = new JValue ((IJavaObject) p1);
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
 			JNIEnv.CallVoidMethod (Handle, id_sendEventFail_Lcom_beldarex_TJEvent_Lcom_beldarex_TJError_, __args);
 		}
 	}

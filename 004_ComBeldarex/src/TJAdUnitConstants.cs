@@ -76,98 +76,98 @@ namespace Com.Beldarex
 		/// rebuilt when a value changes.
 		/// </summary>
 		[global::Android.Runtime.Register ("ADUNIT_CALLBACK_METHOD")]
-		public const global::System.String AdunitCallbackMethod = (global::System.String) "if(window.AndroidWebViewJavascriptBridge) AndroidWebViewJavascriptBridge._handleMessageFromAndroid";
+		public const global::System.String AdunitCallbackMethod = "if(window.AndroidWebViewJavascriptBridge) AndroidWebViewJavascriptBridge._handleMessageFromAndroid";
 
 		/// <summary>
 		/// This is a plain int. The unit is not stated here.
 		/// </summary>
 		[global::Android.Runtime.Register ("CUSTOM_CLOSE_TIMEOUT")]
-		public const int CustomCloseTimeout = (int) 1000;
+		public const int CustomCloseTimeout = 1000;
 
 		[global::Android.Runtime.Register ("EVENTS_PATH")]
-		public const global::System.String EventsPath = (global::System.String) "events?";
+		public const global::System.String EventsPath = "events?";
 
 		[global::Android.Runtime.Register ("EVENTS_PROXY_PATH")]
-		public const global::System.String EventsProxyPath = (global::System.String) "events/proxy?";
+		public const global::System.String EventsProxyPath = "events/proxy?";
 
 		/// <summary>
 		/// This is also a plain int with no unit stated here.
 		/// </summary>
 		[global::Android.Runtime.Register ("EVENT_OPTIMIZATION_TIMEOUT")]
-		public const int EventOptimizationTimeout = (int) 2000;
+		public const int EventOptimizationTimeout = 2000;
 
 		[global::Android.Runtime.Register ("EXTRA_BASE_URL")]
-		public const global::System.String ExtraBaseUrl = (global::System.String) "base_url";
+		public const global::System.String ExtraBaseUrl = "base_url";
 
 		[global::Android.Runtime.Register ("EXTRA_CALLBACK_ID")]
-		public const global::System.String ExtraCallbackId = (global::System.String) "callback_id";
+		public const global::System.String ExtraCallbackId = "callback_id";
 
 		[global::Android.Runtime.Register ("EXTRA_HTML")]
-		public const global::System.String ExtraHtml = (global::System.String) "html";
+		public const global::System.String ExtraHtml = "html";
 
 		[global::Android.Runtime.Register ("EXTRA_LEGACY_VIEW")]
-		public const global::System.String ExtraLegacyView = (global::System.String) "legacy_view";
+		public const global::System.String ExtraLegacyView = "legacy_view";
 
 		[global::Android.Runtime.Register ("EXTRA_METHOD_NAME")]
-		public const global::System.String ExtraMethodName = (global::System.String) "method_name";
+		public const global::System.String ExtraMethodName = "method_name";
 
 		[global::Android.Runtime.Register ("EXTRA_RESULT")]
-		public const global::System.String ExtraResult = (global::System.String) "result";
+		public const global::System.String ExtraResult = "result";
 
 		[global::Android.Runtime.Register ("EXTRA_RESULT_STRING1")]
-		public const global::System.String ExtraResultString1 = (global::System.String) "result_string1";
+		public const global::System.String ExtraResultString1 = "result_string1";
 
 		[global::Android.Runtime.Register ("EXTRA_RESULT_STRING2")]
-		public const global::System.String ExtraResultString2 = (global::System.String) "result_string2";
+		public const global::System.String ExtraResultString2 = "result_string2";
 
 		[global::Android.Runtime.Register ("EXTRA_TJEVENT")]
-		public const global::System.String ExtraTjevent = (global::System.String) "tjevent";
+		public const global::System.String ExtraTjevent = "tjevent";
 
 		[global::Android.Runtime.Register ("EXTRA_URL")]
-		public const global::System.String ExtraUrl = (global::System.String) "url";
+		public const global::System.String ExtraUrl = "url";
 
 		[global::Android.Runtime.Register ("EXTRA_VIEW_TYPE")]
-		public const global::System.String ExtraViewType = (global::System.String) "view_type";
+		public const global::System.String ExtraViewType = "view_type";
 
 		[global::Android.Runtime.Register ("JAVASCRIPT_INTERFACE_ID")]
-		public const global::System.String JavascriptInterfaceId = (global::System.String) "AndroidJavascriptInterface";
+		public const global::System.String JavascriptInterfaceId = "AndroidJavascriptInterface";
 
 		[global::Android.Runtime.Register ("LEGACY_EVENT_NAME_FEATURED_AD")]
-		public const global::System.String LegacyEventNameFeaturedAd = (global::System.String) "tj_legacy_featured_ad";
+		public const global::System.String LegacyEventNameFeaturedAd = "tj_legacy_featured_ad";
 
 		[global::Android.Runtime.Register ("PARAM_EVENT_NAME")]
-		public const global::System.String ParamEventName = (global::System.String) "event_name";
+		public const global::System.String ParamEventName = "event_name";
 
 		[global::Android.Runtime.Register ("PARAM_EVENT_PRELOAD")]
-		public const global::System.String ParamEventPreload = (global::System.String) "event_preload";
+		public const global::System.String ParamEventPreload = "event_preload";
 
 		[global::Android.Runtime.Register ("PARAM_EVENT_VALUE")]
-		public const global::System.String ParamEventValue = (global::System.String) "event_value";
+		public const global::System.String ParamEventValue = "event_value";
 
 		[global::Android.Runtime.Register ("SHARE_CHOOSE_TITLE")]
-		public const global::System.String ShareChooseTitle = (global::System.String) "Select";
+		public const global::System.String ShareChooseTitle = "Select";
 
 		[global::Android.Runtime.Register ("SHARE_FILENAME")]
-		public const global::System.String ShareFilename = (global::System.String) "share_temp";
+		public const global::System.String ShareFilename = "share_temp";
 
 		[global::Android.Runtime.Register ("SPINNER_TITLE")]
-		public const global::System.String SpinnerTitle = (global::System.String) "Loading...";
+		public const global::System.String SpinnerTitle = "Loading...";
 
 		/// <summary>
 		/// The view type codes are distinct, but they are not declared in numeric order: event
 		/// content is 1, offer wall 2, MRAID 3, video completion screen 4.
 		/// </summary>
 		[global::Android.Runtime.Register ("VIEW_TYPE_EVENT_CONTENT")]
-		public const int ViewTypeEventContent = (int) 1;
+		public const int ViewTypeEventContent = 1;
 
 		[global::Android.Runtime.Register ("VIEW_TYPE_MRAID")]
-		public const int ViewTypeMraid = (int) 3;
+		public const int ViewTypeMraid = 3;
 
 		[global::Android.Runtime.Register ("VIEW_TYPE_OFFER_WALL")]
-		public const int ViewTypeOfferWall = (int) 2;
+		public const int ViewTypeOfferWall = 2;
 
 		[global::Android.Runtime.Register ("VIEW_TYPE_VIDEO_COMPLETION_SCREEN")]
-		public const int ViewTypeVideoCompletionScreen = (int) 4;
+		public const int ViewTypeVideoCompletionScreen = 4;
 
 		/// <summary>
 		/// This is a Java inner class, so every instance needs an outer TJAdUnitConstants instance,
@@ -226,58 +226,58 @@ namespace Com.Beldarex
 			}
 
 			[global::Android.Runtime.Register ("ALLOW_BACK_BUTTON")]
-			public const global::System.String AllowBackButton = (global::System.String) "allowBackButton";
+			public const global::System.String AllowBackButton = "allowBackButton";
 
 			[global::Android.Runtime.Register ("ALTITUDE")]
-			public const global::System.String Altitude = (global::System.String) "altitude";
+			public const global::System.String Altitude = "altitude";
 
 			[global::Android.Runtime.Register ("ARGUMENTS")]
-			public const global::System.String Arguments = (global::System.String) "arguments";
+			public const global::System.String Arguments = "arguments";
 
 			[global::Android.Runtime.Register ("BUNDLE")]
-			public const global::System.String Bundle = (global::System.String) "bundle";
+			public const global::System.String Bundle = "bundle";
 
 			[global::Android.Runtime.Register ("BUTTONS")]
-			public const global::System.String Buttons = (global::System.String) "buttons";
+			public const global::System.String Buttons = "buttons";
 
 			[global::Android.Runtime.Register ("CALLBACK_ID")]
-			public const global::System.String CallbackId = (global::System.String) "callbackId";
+			public const global::System.String CallbackId = "callbackId";
 
 			[global::Android.Runtime.Register ("CANCEL_MESSAGE")]
-			public const global::System.String CancelMessage = (global::System.String) "cancelMessage";
+			public const global::System.String CancelMessage = "cancelMessage";
 
 			[global::Android.Runtime.Register ("CLOSE")]
-			public const global::System.String Close = (global::System.String) "close";
+			public const global::System.String Close = "close";
 
 			[global::Android.Runtime.Register ("CLOSE_REQUESTED")]
-			public const global::System.String CloseRequested = (global::System.String) "closeRequested";
+			public const global::System.String CloseRequested = "closeRequested";
 
 			[global::Android.Runtime.Register ("COMMAND")]
-			public const global::System.String Command = (global::System.String) "command";
+			public const global::System.String Command = "command";
 
 			[global::Android.Runtime.Register ("COURSE")]
-			public const global::System.String Course = (global::System.String) "course";
+			public const global::System.String Course = "course";
 
 			[global::Android.Runtime.Register ("CURRENCY")]
-			public const global::System.String Currency = (global::System.String) "currency";
+			public const global::System.String Currency = "currency";
 
 			[global::Android.Runtime.Register ("CURRENCY_ID")]
-			public const global::System.String CurrencyId = (global::System.String) "currencyId";
+			public const global::System.String CurrencyId = "currencyId";
 
 			[global::Android.Runtime.Register ("CURRENCY_SELECTOR")]
-			public const global::System.String CurrencySelector = (global::System.String) "currencySelector";
+			public const global::System.String CurrencySelector = "currencySelector";
 
 			[global::Android.Runtime.Register ("CUSTOM_CLOSE")]
-			public const global::System.String CustomClose = (global::System.String) "customClose";
+			public const global::System.String CustomClose = "customClose";
 
 			[global::Android.Runtime.Register ("DATA")]
-			public const global::System.String Data = (global::System.String) "data";
+			public const global::System.String Data = "data";
 
 			[global::Android.Runtime.Register ("DISPLAY")]
-			public const global::System.String Display = (global::System.String) "display";
+			public const global::System.String Display = "display";
 
 			[global::Android.Runtime.Register ("ENABLED")]
-			public const global::System.String Enabled = (global::System.String) "enabled";
+			public const global::System.String Enabled = "enabled";
 
 			/// <summary>
 			/// This value, "result", is the same as ExtraResult in the outer class. Html and Url
@@ -285,130 +285,130 @@ namespace Com.Beldarex
 			/// apart.
 			/// </summary>
 			[global::Android.Runtime.Register ("EVENT_RESULT")]
-			public const global::System.String EventResult = (global::System.String) "result";
+			public const global::System.String EventResult = "result";
 
 			[global::Android.Runtime.Register ("EVENT_TOKEN")]
-			public const global::System.String EventToken = (global::System.String) "token";
+			public const global::System.String EventToken = "token";
 
 			[global::Android.Runtime.Register ("FACEBOOK")]
-			public const global::System.String Facebook = (global::System.String) "facebook";
+			public const global::System.String Facebook = "facebook";
 
 			/// <summary>
 			/// True and False are strings for string-keyed data, not booleans.
 			/// </summary>
 			[global::Android.Runtime.Register ("FALSE")]
-			public const global::System.String False = (global::System.String) "false";
+			public const global::System.String False = "false";
 
 			[global::Android.Runtime.Register ("GPS_ACCURACY")]
-			public const global::System.String GpsAccuracy = (global::System.String) "gpsAccuracy";
+			public const global::System.String GpsAccuracy = "gpsAccuracy";
 
 			[global::Android.Runtime.Register ("HTML")]
-			public const global::System.String Html = (global::System.String) "html";
+			public const global::System.String Html = "html";
 
 			[global::Android.Runtime.Register ("IDENTIFIER")]
-			public const global::System.String Identifier = (global::System.String) "identifier";
+			public const global::System.String Identifier = "identifier";
 
 			[global::Android.Runtime.Register ("IMAGE_URL")]
-			public const global::System.String ImageUrl = (global::System.String) "imageURL";
+			public const global::System.String ImageUrl = "imageURL";
 
 			[global::Android.Runtime.Register ("INLINE")]
-			public const global::System.String Inline = (global::System.String) "inline";
+			public const global::System.String Inline = "inline";
 
 			[global::Android.Runtime.Register ("IN_APP_PURCHASE")]
-			public const global::System.String InAppPurchase = (global::System.String) "inAppPurchase";
+			public const global::System.String InAppPurchase = "inAppPurchase";
 
 			[global::Android.Runtime.Register ("LAT")]
-			public const global::System.String Lat = (global::System.String) "lat";
+			public const global::System.String Lat = "lat";
 
 			[global::Android.Runtime.Register ("LINK_URL")]
-			public const global::System.String LinkUrl = (global::System.String) "linkURL";
+			public const global::System.String LinkUrl = "linkURL";
 
 			[global::Android.Runtime.Register ("LOCATION_UPDATED")]
-			public const global::System.String LocationUpdated = (global::System.String) "locationUpdated";
+			public const global::System.String LocationUpdated = "locationUpdated";
 
 			[global::Android.Runtime.Register ("LONG")]
-			public const global::System.String Long = (global::System.String) "long";
+			public const global::System.String Long = "long";
 
 			[global::Android.Runtime.Register ("MESSAGE")]
-			public const global::System.String Message = (global::System.String) "message";
+			public const global::System.String Message = "message";
 
 			[global::Android.Runtime.Register ("METHOD")]
-			public const global::System.String Method = (global::System.String) "method";
+			public const global::System.String Method = "method";
 
 			[global::Android.Runtime.Register ("NAVIGATION")]
-			public const global::System.String Navigation = (global::System.String) "navigation";
+			public const global::System.String Navigation = "navigation";
 
 			[global::Android.Runtime.Register ("NETWORK")]
-			public const global::System.String Network = (global::System.String) "network";
+			public const global::System.String Network = "network";
 
 			[global::Android.Runtime.Register ("QUANTITY")]
-			public const global::System.String Quantity = (global::System.String) "quantity";
+			public const global::System.String Quantity = "quantity";
 
 			[global::Android.Runtime.Register ("SPEED")]
-			public const global::System.String Speed = (global::System.String) "speed";
+			public const global::System.String Speed = "speed";
 
 			[global::Android.Runtime.Register ("TIMESTAMP")]
-			public const global::System.String Timestamp = (global::System.String) "timestamp";
+			public const global::System.String Timestamp = "timestamp";
 
 			[global::Android.Runtime.Register ("TITLE")]
-			public const global::System.String Title = (global::System.String) "title";
+			public const global::System.String Title = "title";
 
 			[global::Android.Runtime.Register ("TJC_CACHE_EVENT_PRELOAD_LIMIT")]
-			public const global::System.String TjcCacheEventPreloadLimit = (global::System.String) "eventPreloadLimit";
+			public const global::System.String TjcCacheEventPreloadLimit = "eventPreloadLimit";
 
 			[global::Android.Runtime.Register ("TRANSPARENT")]
-			public const global::System.String Transparent = (global::System.String) "transparent";
+			public const global::System.String Transparent = "transparent";
 
 			[global::Android.Runtime.Register ("TRIGGERED_EVENT_NAME")]
-			public const global::System.String TriggeredEventName = (global::System.String) "eventName";
+			public const global::System.String TriggeredEventName = "eventName";
 
 			[global::Android.Runtime.Register ("TRUE")]
-			public const global::System.String True = (global::System.String) "true";
+			public const global::System.String True = "true";
 
 			[global::Android.Runtime.Register ("TWITTER")]
-			public const global::System.String Twitter = (global::System.String) "twitter";
+			public const global::System.String Twitter = "twitter";
 
 			[global::Android.Runtime.Register ("TYPE")]
-			public const global::System.String Type = (global::System.String) "type";
+			public const global::System.String Type = "type";
 
 			[global::Android.Runtime.Register ("URL")]
-			public const global::System.String Url = (global::System.String) "url";
+			public const global::System.String Url = "url";
 
 			[global::Android.Runtime.Register ("VIDEO_COMPLETE")]
-			public const global::System.String VideoComplete = (global::System.String) "complete";
+			public const global::System.String VideoComplete = "complete";
 
 			[global::Android.Runtime.Register ("VIDEO_ERROR")]
-			public const global::System.String VideoError = (global::System.String) "error";
+			public const global::System.String VideoError = "error";
 
 			[global::Android.Runtime.Register ("VIDEO_FIRST_QUARTILE")]
-			public const global::System.String VideoFirstQuartile = (global::System.String) "firstQuartile";
+			public const global::System.String VideoFirstQuartile = "firstQuartile";
 
 			[global::Android.Runtime.Register ("VIDEO_MESSAGE")]
-			public const global::System.String VideoMessage = (global::System.String) "videoMessage";
+			public const global::System.String VideoMessage = "videoMessage";
 
 			[global::Android.Runtime.Register ("VIDEO_MIDPOINT")]
-			public const global::System.String VideoMidpoint = (global::System.String) "midpoint";
+			public const global::System.String VideoMidpoint = "midpoint";
 
 			[global::Android.Runtime.Register ("VIDEO_RESUME")]
-			public const global::System.String VideoResume = (global::System.String) "resume";
+			public const global::System.String VideoResume = "resume";
 
 			[global::Android.Runtime.Register ("VIDEO_STALL")]
-			public const global::System.String VideoStall = (global::System.String) "stall";
+			public const global::System.String VideoStall = "stall";
 
 			[global::Android.Runtime.Register ("VIDEO_START")]
-			public const global::System.String VideoStart = (global::System.String) "start";
+			public const global::System.String VideoStart = "start";
 
 			[global::Android.Runtime.Register ("VIDEO_THIRD_QUARTILE")]
-			public const global::System.String VideoThirdQuartile = (global::System.String) "thirdQuartile";
+			public const global::System.String VideoThirdQuartile = "thirdQuartile";
 
 			[global::Android.Runtime.Register ("VIDEO_TRACKING_URLS")]
-			public const global::System.String VideoTrackingUrls = (global::System.String) "trackingUrls";
+			public const global::System.String VideoTrackingUrls = "trackingUrls";
 
 			[global::Android.Runtime.Register ("VIRGUAL_GOOD")]
-			public const global::System.String VirgualGood = (global::System.String) "virtualGood";
+			public const global::System.String VirgualGood = "virtualGood";
 
 			[global::Android.Runtime.Register ("VISIBLE")]
-			public const global::System.String Visible = (global::System.String) "visible";
+			public const global::System.String Visible = "visible";
 		}
 
 	}

@@ -4,23 +4,23 @@ using System.Text;
 using Android.Runtime;
 
 namespace Com.Beldarex {
-	// Metadata.xml XPath class reference: path="/api/package[@name=']/class[@name='TJEventRequest']"
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.beldarex']/class[@name='TJEventRequest']"
 	[global::Android.Runtime.Register ("com/beldarex/TJEventRequest", DoNotGenerateAcw=true)]
 	public class TJEventRequest : global::Java.Lang.Object {
 
-		// Metadata.xml XPath field reference: path="/api/package[@name=']/class[@name='TJEventRequest']/field[@name='TYPE_CURRENCY']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='TJEventRequest']/field[@name='TYPE_CURRENCY']"
 		[Register ("TYPE_CURRENCY")]
 		public const int TypeCurrency = 3;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name=']/class[@name='TJEventRequest']/field[@name='TYPE_IN_APP_PURCHASE']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='TJEventRequest']/field[@name='TYPE_IN_APP_PURCHASE']"
 		[Register ("TYPE_IN_APP_PURCHASE")]
 		public const int TypeInAppPurchase = 1;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name=']/class[@name='TJEventRequest']/field[@name='TYPE_NAVIGATION']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='TJEventRequest']/field[@name='TYPE_NAVIGATION']"
 		[Register ("TYPE_NAVIGATION")]
 		public const int TypeNavigation = 4;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name=']/class[@name='TJEventRequest']/field[@name='TYPE_VIRTUAL_GOOD']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='TJEventRequest']/field[@name='TYPE_VIRTUAL_GOOD']"
 		[Register ("TYPE_VIRTUAL_GOOD")]
 		public const int TypeVirtualGood = 2;
 
@@ -30,7 +30,7 @@ namespace Com.Beldarex {
 		/// </summary>
 		static IntPtr callback_jfieldId;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name=']/class[@name='TJEventRequest']/field[@name='callback']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='TJEventRequest']/field[@name='callback']"
 		[Register ("callback")]
 		public ITJEventRequestCallback Callback {
 			get {
@@ -53,7 +53,7 @@ namespace Com.Beldarex {
 
 		static IntPtr identifier_jfieldId;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name=']/class[@name='TJEventRequest']/field[@name='identifier']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='TJEventRequest']/field[@name='identifier']"
 		[Register ("identifier")]
 		public string Identifier {
 			get {
@@ -76,7 +76,7 @@ namespace Com.Beldarex {
 
 		static IntPtr quantity_jfieldId;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name=']/class[@name='TJEventRequest']/field[@name='quantity']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='TJEventRequest']/field[@name='quantity']"
 		[Register ("quantity")]
 		public int Quantity {
 			get {
@@ -96,7 +96,7 @@ namespace Com.Beldarex {
 
 		static IntPtr type_jfieldId;
 
-		// Metadata.xml XPath field reference: path="/api/package[@name=']/class[@name='TJEventRequest']/field[@name='type']"
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.beldarex']/class[@name='TJEventRequest']/field[@name='type']"
 		[Register ("type")]
 		public int Type {
 			get {
@@ -139,7 +139,7 @@ namespace Com.Beldarex {
 
 		static IntPtr id_ctor;
 
-		// Metadata.xml XPath constructor reference: path="/api/package[@name=']/class[@name='TJEventRequest']/constructor[@name='TJEventRequest' and count(parameter)=0]"
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.beldarex']/class[@name='TJEventRequest']/constructor[@name='TJEventRequest' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
 		public TJEventRequest () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{

@@ -3,7 +3,7 @@ using System;
 using Android.Runtime;
 
 namespace Com.Beldarex {
-	// Metadata.xml XPath class reference: path="/api/package[@name=']/class[@name='TJPoints']"
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.beldarex']/class[@name='TJPoints']"
 	[global::Android.Runtime.Register ("com/beldarex/TJPoints", DoNotGenerateAcw=true)]
 	public class TJPoints : global::Java.Lang.Object {
 
@@ -31,7 +31,7 @@ namespace Com.Beldarex {
 
 		static IntPtr id_ctor_Landroid_content_Context_;
 
-		// Metadata.xml XPath constructor reference: path="/api/package[@name=']/class[@name='TJPoints']/constructor[@name='TJPoints' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.beldarex']/class[@name='TJPoints']/constructor[@name='TJPoints' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
 		[Register (".ctor", "(Landroid/content/Context;)V", "")]
 		public TJPoints (global::Android.Content.Context p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
@@ -89,7 +89,7 @@ namespace Com.Beldarex {
 
 		static IntPtr id_getLocalTapPointsTotal;
 		public virtual int LocalTapPointsTotal {
-			// Metadata.xml XPath method reference: path="/api/package[@name=']/class[@name='TJPoints']/method[@name='getLocalTapPointsTotal' and count(parameter)=0]"
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.beldarex']/class[@name='TJPoints']/method[@name='getLocalTapPointsTotal' and count(parameter)=0]"
 			[Register ("getLocalTapPointsTotal", "()I", "GetGetLocalTapPointsTotalHandler")]
 			get {
 				if (id_getLocalTapPointsTotal == IntPtr.Zero)
@@ -132,7 +132,7 @@ namespace Com.Beldarex {
 #pragma warning restore 0169
 
 		static IntPtr id_awardTapPoints_ILcom_beldarex_BeldarexAwardPointsNotifier_;
-		// Metadata.xml XPath method reference: path="/api/package[@name=']/class[@name='TJPoints']/method[@name='awardTapPoints' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='com.beldarex.BeldarexAwardPointsNotifier']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.beldarex']/class[@name='TJPoints']/method[@name='awardTapPoints' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='com.beldarex.BeldarexAwardPointsNotifier']]"
 		[Register ("awardTapPoints", "(ILcom/beldarex/BeldarexAwardPointsNotifier;)V", "GetAwardTapPoints_ILcom_beldarex_BeldarexAwardPointsNotifier_Handler")]
 		public virtual unsafe void AwardTapPoints (int p0, global::Com.Beldarex.IBeldarexAwardPointsNotifier p1)
 		{
@@ -168,7 +168,7 @@ namespace Com.Beldarex {
 #pragma warning restore 0169
 
 		static IntPtr id_getTapPoints_Lcom_beldarex_BeldarexNotifier_;
-		// Metadata.xml XPath method reference: path="/api/package[@name=']/class[@name='TJPoints']/method[@name='getTapPoints' and count(parameter)=1 and parameter[1][@type='com.beldarex.BeldarexNotifier']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.beldarex']/class[@name='TJPoints']/method[@name='getTapPoints' and count(parameter)=1 and parameter[1][@type='com.beldarex.BeldarexNotifier']]"
 		[Register ("getTapPoints", "(Lcom/beldarex/BeldarexNotifier;)V", "GetGetTapPoints_Lcom_beldarex_BeldarexNotifier_Handler")]
 		public virtual unsafe void GetTapPoints (global::Com.Beldarex.IBeldarexNotifier p0)
 		{
@@ -202,7 +202,7 @@ namespace Com.Beldarex {
 #pragma warning restore 0169
 
 		static IntPtr id_saveTapPointsTotal_I;
-		// Metadata.xml XPath method reference: path="/api/package[@name=']/class[@name='TJPoints']/method[@name='saveTapPointsTotal' and count(parameter)=1 and parameter[1][@type='int']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.beldarex']/class[@name='TJPoints']/method[@name='saveTapPointsTotal' and count(parameter)=1 and parameter[1][@type='int']]"
 		[Register ("saveTapPointsTotal", "(I)V", "GetSaveTapPointsTotal_IHandler")]
 		public virtual unsafe void SaveTapPointsTotal (int p0)
 		{
@@ -237,7 +237,7 @@ namespace Com.Beldarex {
 #pragma warning restore 0169
 
 		static IntPtr id_setEarnedPointsNotifier_Lcom_beldarex_BeldarexEarnedPointsNotifier_;
-		// Metadata.xml XPath method reference: path="/api/package[@name=']/class[@name='TJPoints']/method[@name='setEarnedPointsNotifier' and count(parameter)=1 and parameter[1][@type='com.beldarex.BeldarexEarnedPointsNotifier']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.beldarex']/class[@name='TJPoints']/method[@name='setEarnedPointsNotifier' and count(parameter)=1 and parameter[1][@type='com.beldarex.BeldarexEarnedPointsNotifier']]"
 		[Register ("setEarnedPointsNotifier", "(Lcom/beldarex/BeldarexEarnedPointsNotifier;)V", "GetSetEarnedPointsNotifier_Lcom_beldarex_BeldarexEarnedPointsNotifier_Handler")]
 		public virtual unsafe void SetEarnedPointsNotifier (global::Com.Beldarex.IBeldarexEarnedPointsNotifier p0)
 		{
@@ -271,7 +271,7 @@ namespace Com.Beldarex {
 #pragma warning restore 0169
 
 		static IntPtr id_spendTapPoints_ILcom_beldarex_BeldarexSpendPointsNotifier_;
-		// Metadata.xml XPath method reference: path="/api/package[@name=']/class[@name='TJPoints']/method[@name='spendTapPoints' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='com.beldarex.BeldarexSpendPointsNotifier']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.beldarex']/class[@name='TJPoints']/method[@name='spendTapPoints' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='com.beldarex.BeldarexSpendPointsNotifier']]"
 		[Register ("spendTapPoints", "(ILcom/beldarex/BeldarexSpendPointsNotifier;)V", "GetSpendTapPoints_ILcom_beldarex_BeldarexSpendPointsNotifier_Handler")]
 		public virtual unsafe void SpendTapPoints (int p0, global::Com.Beldarex.IBeldarexSpendPointsNotifier p1)
 		{

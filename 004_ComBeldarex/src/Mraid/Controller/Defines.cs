@@ -68,34 +68,34 @@ namespace Com.Beldarex.Mraid.Controller {
 			/// changes.
 			/// </summary>
 			[global::Android.Runtime.Register ("HEADING_CHANGE")]
-			public const string HeadingChange = (string) "headingChange";
+			public const string HeadingChange = "headingChange";
 
 			[global::Android.Runtime.Register ("KEYBOARD_CHANGE")]
-			public const string KeyboardChange = (string) "keyboardChange";
+			public const string KeyboardChange = "keyboardChange";
 
 			[global::Android.Runtime.Register ("LOCATION_CHANGE")]
-			public const string LocationChange = (string) "locationChange";
+			public const string LocationChange = "locationChange";
 
 			[global::Android.Runtime.Register ("NETWORK_CHANGE")]
-			public const string NetworkChange = (string) "networkChange";
+			public const string NetworkChange = "networkChange";
 
 			[global::Android.Runtime.Register ("ORIENTATION_CHANGE")]
-			public const string OrientationChange = (string) "orientationChange";
+			public const string OrientationChange = "orientationChange";
 
 			[global::Android.Runtime.Register ("SCREEN_CHANGE")]
-			public const string ScreenChange = (string) "screenChange";
+			public const string ScreenChange = "screenChange";
 
 			[global::Android.Runtime.Register ("SHAKE")]
-			public const string Shake = (string) "shake";
+			public const string Shake = "shake";
 
 			[global::Android.Runtime.Register ("SIZE_CHANGE")]
-			public const string SizeChange = (string) "sizeChange";
+			public const string SizeChange = "sizeChange";
 
 			[global::Android.Runtime.Register ("STATE_CHANGE")]
-			public const string StateChange = (string) "stateChange";
+			public const string StateChange = "stateChange";
 
 			[global::Android.Runtime.Register ("TILT_CHANGE")]
-			public const string TiltChange = (string) "tiltChange";
+			public const string TiltChange = "tiltChange";
 			internal new static IntPtr java_class_handle;
 			internal static IntPtr class_ref {
 				get {
@@ -129,9 +129,9 @@ namespace Com.Beldarex.Mraid.Controller {
 					// Defines; a subclass's signature is built from its declaring type's JNI name.
 					if (GetType () != typeof (Defines.Events)) {
 						SetHandle (
-								JNIEnv.StartCreateInstance (GetType (), "(L" + JNIEnv.GetJniName (((global::System.Reflection.MemberInfo) GetType ()).DeclaringType) + ";)V", new JValue (__self)),
+								JNIEnv.StartCreateInstance (GetType (), "(L" + JNIEnv.GetJniName (GetType ().DeclaringType) + ";)V", new JValue (__self)),
 								JniHandleOwnership.TransferLocalRef);
-						JNIEnv.FinishCreateInstance (Handle, "(L" + JNIEnv.GetJniName (((global::System.Reflection.MemberInfo) GetType ()).DeclaringType) + ";)V", new JValue (__self));
+						JNIEnv.FinishCreateInstance (Handle, "(L" + JNIEnv.GetJniName (GetType ().DeclaringType) + ";)V", new JValue (__self));
 						return;
 					}
 

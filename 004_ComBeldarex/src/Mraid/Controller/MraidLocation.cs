@@ -74,7 +74,7 @@ namespace Com.Beldarex.Mraid.Controller {
 		{
 			// The delegate is held in a static field so it is not collected while Java still holds
 			// the native entry point. The method is reached only by the name given in a Register
-			// attribute, hence the suppressed warning.
+			// attribute.
 			if (cb_getLocation == null)
 				cb_getLocation = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetLocation);
 			return cb_getLocation;

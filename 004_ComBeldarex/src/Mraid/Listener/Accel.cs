@@ -19,10 +19,10 @@ namespace Com.Beldarex.Mraid.Listener
 					// Java-side overrides still run. A managed subclass instead calls the Java
 					// implementation non-virtually; otherwise a managed override would call back
 					// into itself through the Java dispatch and recurse without end.
-					if (((global::Java.Lang.Object) this).GetType () == ThresholdType)
-						return JNIEnv.CallFloatMethod (((global::Java.Lang.Object) this).Handle, id_getHeading);
+					if (GetType () == ThresholdType)
+						return JNIEnv.CallFloatMethod (Handle, id_getHeading);
 					else
-						return JNIEnv.CallNonvirtualFloatMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getHeading", "()F"));
+						return JNIEnv.CallNonvirtualFloatMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getHeading", "()F"));
 				} finally {
 				}
 			}
@@ -45,10 +45,10 @@ namespace Com.Beldarex.Mraid.Listener
 				// The enum is sent as its underlying int to match the "I" in the JNI signature.
 				// Changing the enum's base type would break this call.
 				__jargs [1] = new JValue ((int) p1);
-				if (((global::Java.Lang.Object) this).GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onAccuracyChanged_Landroid_hardware_Sensor_I, __jargs);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_onAccuracyChanged_Landroid_hardware_Sensor_I, __jargs);
 				else
-					JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onAccuracyChanged", "(Landroid/hardware/Sensor;I)V"), __jargs);
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onAccuracyChanged", "(Landroid/hardware/Sensor;I)V"), __jargs);
 			} finally {
 			}
 		}
@@ -61,10 +61,10 @@ namespace Com.Beldarex.Mraid.Listener
 			try {
 				JValue[] __jargs = new JValue [1];
 				__jargs [0] = new JValue (p0);
-				if (((global::Java.Lang.Object) this).GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onSensorChanged_Landroid_hardware_SensorEvent_, __jargs);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_onSensorChanged_Landroid_hardware_SensorEvent_, __jargs);
 				else
-					JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onSensorChanged", "(Landroid/hardware/SensorEvent;)V"), __jargs);
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onSensorChanged", "(Landroid/hardware/SensorEvent;)V"), __jargs);
 			} finally {
 			}
 		}
@@ -80,10 +80,10 @@ namespace Com.Beldarex.Mraid.Listener
 			try {
 				JValue[] __jargs = new JValue [1];
 				__jargs [0] = new JValue (p0);
-				if (((global::Java.Lang.Object) this).GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setSensorDelay_I, __jargs);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_setSensorDelay_I, __jargs);
 				else
-					JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSensorDelay", "(I)V"), __jargs);
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSensorDelay", "(I)V"), __jargs);
 			} finally {
 			}
 		}
@@ -94,10 +94,10 @@ namespace Com.Beldarex.Mraid.Listener
 			if (id_startTrackingHeading == IntPtr.Zero)
 				id_startTrackingHeading = JNIEnv.GetMethodID (class_ref, "startTrackingHeading", "()V");
 			try {
-				if (((global::Java.Lang.Object) this).GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_startTrackingHeading);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_startTrackingHeading);
 				else
-					JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "startTrackingHeading", "()V"));
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "startTrackingHeading", "()V"));
 			} finally {
 			}
 		}
@@ -108,10 +108,10 @@ namespace Com.Beldarex.Mraid.Listener
 			if (id_startTrackingShake == IntPtr.Zero)
 				id_startTrackingShake = JNIEnv.GetMethodID (class_ref, "startTrackingShake", "()V");
 			try {
-				if (((global::Java.Lang.Object) this).GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_startTrackingShake);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_startTrackingShake);
 				else
-					JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "startTrackingShake", "()V"));
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "startTrackingShake", "()V"));
 			} finally {
 			}
 		}
@@ -122,10 +122,10 @@ namespace Com.Beldarex.Mraid.Listener
 			if (id_startTrackingTilt == IntPtr.Zero)
 				id_startTrackingTilt = JNIEnv.GetMethodID (class_ref, "startTrackingTilt", "()V");
 			try {
-				if (((global::Java.Lang.Object) this).GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_startTrackingTilt);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_startTrackingTilt);
 				else
-					JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "startTrackingTilt", "()V"));
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "startTrackingTilt", "()V"));
 			} finally {
 			}
 		}
@@ -136,10 +136,10 @@ namespace Com.Beldarex.Mraid.Listener
 			if (id_stop == IntPtr.Zero)
 				id_stop = JNIEnv.GetMethodID (class_ref, "stop", "()V");
 			try {
-				if (((global::Java.Lang.Object) this).GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_stop);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_stop);
 				else
-					JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "stop", "()V"));
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "stop", "()V"));
 			} finally {
 			}
 		}
@@ -150,10 +150,10 @@ namespace Com.Beldarex.Mraid.Listener
 			if (id_stopAllListeners == IntPtr.Zero)
 				id_stopAllListeners = JNIEnv.GetMethodID (class_ref, "stopAllListeners", "()V");
 			try {
-				if (((global::Java.Lang.Object) this).GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_stopAllListeners);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_stopAllListeners);
 				else
-					JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "stopAllListeners", "()V"));
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "stopAllListeners", "()V"));
 			} finally {
 			}
 		}
@@ -164,10 +164,10 @@ namespace Com.Beldarex.Mraid.Listener
 			if (id_stopTrackingHeading == IntPtr.Zero)
 				id_stopTrackingHeading = JNIEnv.GetMethodID (class_ref, "stopTrackingHeading", "()V");
 			try {
-				if (((global::Java.Lang.Object) this).GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_stopTrackingHeading);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_stopTrackingHeading);
 				else
-					JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "stopTrackingHeading", "()V"));
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "stopTrackingHeading", "()V"));
 			} finally {
 			}
 		}
@@ -178,10 +178,10 @@ namespace Com.Beldarex.Mraid.Listener
 			if (id_stopTrackingShake == IntPtr.Zero)
 				id_stopTrackingShake = JNIEnv.GetMethodID (class_ref, "stopTrackingShake", "()V");
 			try {
-				if (((global::Java.Lang.Object) this).GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_stopTrackingShake);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_stopTrackingShake);
 				else
-					JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "stopTrackingShake", "()V"));
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "stopTrackingShake", "()V"));
 			} finally {
 			}
 		}
@@ -192,10 +192,10 @@ namespace Com.Beldarex.Mraid.Listener
 			if (id_stopTrackingTilt == IntPtr.Zero)
 				id_stopTrackingTilt = JNIEnv.GetMethodID (class_ref, "stopTrackingTilt", "()V");
 			try {
-				if (((global::Java.Lang.Object) this).GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_stopTrackingTilt);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_stopTrackingTilt);
 				else
-					JNIEnv.CallNonvirtualVoidMethod (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "stopTrackingTilt", "()V"));
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "stopTrackingTilt", "()V"));
 			} finally {
 			}
 		}
@@ -213,7 +213,7 @@ namespace Com.Beldarex.Mraid.Listener
 			// A non-zero handle means the Java peer already exists and this object is being
 			// wrapped around it. Running the constructor again would create a second Java object
 			// and drop the first.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			JValue[] __jargs = new JValue [2];
@@ -223,17 +223,17 @@ namespace Com.Beldarex.Mraid.Listener
 			// A managed subclass needs its own Java peer type, so the instance is created from the
 			// runtime type's class using only the signature. The cached constructor ID belongs to
 			// the Accel class and cannot be used to build a subclass peer.
-			if (((object) this).GetType () != typeof (Accel)) {
+			if (GetType () != typeof (Accel)) {
 				// StartCreateInstance allocates the Java object and hands back a local reference.
 				// TransferLocalRef lets SetHandle take ownership and replace it with a lasting
 				// reference, so the handle must be set before FinishCreateInstance uses
 				// this.Handle.
 				SetHandle (
-						JNIEnv.StartCreateInstance (((object) this).GetType (), "(Landroid/content/Context;Lcom/beldarex/mraid/controller/MraidSensor;)V", __jargs),
+						JNIEnv.StartCreateInstance (GetType (), "(Landroid/content/Context;Lcom/beldarex/mraid/controller/MraidSensor;)V", __jargs),
 						JniHandleOwnership.TransferLocalRef);
 				// The Java constructor runs only here, after the handle is set. Any callbacks it
 				// makes into overridden members can then find this managed instance.
-				JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle,
+				JNIEnv.FinishCreateInstance (Handle,
 						"(Landroid/content/Context;Lcom/beldarex/mraid/controller/MraidSensor;)V", __jargs);
 				// The return keeps the subclass path from falling through and building a second
 				// Accel peer.
@@ -247,7 +247,7 @@ namespace Com.Beldarex.Mraid.Listener
 			SetHandle (
 					JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_content_Context_Lcom_beldarex_mraid_controller_MraidSensor_, __jargs),
 					JniHandleOwnership.TransferLocalRef);
-			JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor_Landroid_content_Context_Lcom_beldarex_mraid_controller_MraidSensor_, __jargs);
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_content_Context_Lcom_beldarex_mraid_controller_MraidSensor_, __jargs);
 		}
 
 		static Delegate cb_getHeading;

@@ -124,8 +124,7 @@ namespace Com.Beldarex.Mraid.Listener {
 			Com.Beldarex.Mraid.Listener.IMraidViewListener __this = Java.Lang.Object.GetObject<Com.Beldarex.Mraid.Listener.IMraidViewListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// A borrowed handle is mapped to its managed wrapper without taking ownership of it.
 			Android.Webkit.ConsoleMessage p0 = Java.Lang.Object.GetObject<Android.Webkit.ConsoleMessage> (native_p0, JniHandleOwnership.DoNotTransfer);
-			bool __ret = __this.OnConsoleMessage (p0);
-			return __ret;
+			return __this.OnConsoleMessage (p0);
 		}
 
 		public bool OnConsoleMessage (Android.Webkit.ConsoleMessage p0)
@@ -136,8 +135,7 @@ namespace Com.Beldarex.Mraid.Listener {
 			// signature.
 			JValue[] __args = new JValue [1];
 			__args [0] = new JValue (p0);
-			bool __ret = JNIEnv.CallBooleanMethod  (Handle, id_onConsoleMessage_Landroid_webkit_ConsoleMessage_, __args);
-			return __ret;
+			return JNIEnv.CallBooleanMethod  (Handle, id_onConsoleMessage_Landroid_webkit_ConsoleMessage_, __args);
 		}
 
 		static Delegate cb_onEventFired;
@@ -412,8 +410,7 @@ namespace Com.Beldarex.Mraid.Listener {
 			Com.Beldarex.Mraid.Listener.IMraidViewListener __this = Java.Lang.Object.GetObject<Com.Beldarex.Mraid.Listener.IMraidViewListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			Android.Webkit.WebView p0 = Java.Lang.Object.GetObject<Android.Webkit.WebView> (native_p0, JniHandleOwnership.DoNotTransfer);
 			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
-			bool __ret = __this.ShouldOverrideUrlLoading (p0, p1);
-			return __ret;
+			return __this.ShouldOverrideUrlLoading (p0, p1);
 		}
 
 		public bool ShouldOverrideUrlLoading (Android.Webkit.WebView p0, string p1)
@@ -427,8 +424,7 @@ namespace Com.Beldarex.Mraid.Listener {
 				__args [1] = new JValue (native_p1);
 				// The value is returned from inside the try; the finally block still deletes the
 				// string ref before the caller receives the result.
-				bool __ret = JNIEnv.CallBooleanMethod  (Handle, id_shouldOverrideUrlLoading_Landroid_webkit_WebView_Ljava_lang_String_, __args);
-				return __ret;
+				return JNIEnv.CallBooleanMethod  (Handle, id_shouldOverrideUrlLoading_Landroid_webkit_WebView_Ljava_lang_String_, __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p1);
 			}
