@@ -213,9 +213,9 @@ namespace Snippets
 		
 		void retrieveDorrarenAdsResponse()
 		{
-			var az = TordeNo.Networking.NetThread.adServerAddress + "ads/dorrarenAds/requestAdAndroid.php?aid={0}&v=0&dsha={1}&cnt={2}&co={3}&random={4}";
+			var urlFormat = TordeNo.Networking.NetThread.adServerAddress + "ads/dorrarenAds/requestAdAndroid.php?aid={0}&v=0&dsha={1}&cnt={2}&co={3}&random={4}";
 			
-			var finalUrl = new System.Uri(string.Format(az,
+			var finalUrl = new System.Uri(string.Format(urlFormat,
 			                                     appID,
 			                                     userHash,
 			                                     advertRetrievedCount++,
@@ -247,9 +247,7 @@ namespace Snippets
 				return;
 			}
 			
-			byte[] truncData = webData;
-			
-			KMLTree rootNode = KMLTree.createKMLTree(truncData);
+			KMLTree rootNode = KMLTree.createKMLTree(webData);
 
 			if (rootNode == null)
 			{
@@ -281,12 +279,12 @@ namespace Snippets
 			
 			//Fetch data
 			var ttp = new DorrarenTTPClient();
-			ttp.GETAsync(imageLocation, imageReceiveCallback2);
+			ttp.GETAsync(imageLocation, imageReceiveCallback);
 			
 			this.AdUrl = urlLink;
 		}
 		
-		void imageReceiveCallback2(byte[] data, Exception e)
+		void imageReceiveCallback(byte[] data, Exception e)
 		{
 			if (data == null || data.Length == 0)
 			{
@@ -463,7 +461,6 @@ namespace Snippets
 		{
 			KMLReader reader = new KMLReader();
 			string key;
-			string value;
 			
 			if (setupAdvertString == null) return;
 			

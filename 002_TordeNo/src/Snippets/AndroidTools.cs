@@ -58,7 +58,7 @@ namespace Snippets {
                             maliRevision = revision;
                             string revisionNumberString = "";
                             // Keeps only the digits from the window, so
-                            // "REVISION=Linux-r3p2-01rel3" would give 320013, which is then
+                            // "REVISION=Linux-r3p2-01rel3" would give 32013, which is then
                             // compared as one number.
                             for (i = 0; i < revision.Length; i++) {
                                 if (revision[i] >= '0' && revision[i] <= '9')

@@ -17,7 +17,7 @@ namespace Snippets
             if (angle >= System.Math.PI * 2)
             {
                 angle -= (float)(System.Math.PI * 2);
-            }// if (angle > PI)
+            }// if (angle >= 2PI)
             return angle;
         }
 
@@ -38,8 +38,8 @@ namespace Snippets
                                            float tgtRot)
         {
             bool finalValue=false;
-            rot = (float)MathHelper.ToDegrees(rot);
-            tgtRot = (float)MathHelper.ToDegrees(tgtRot);
+            rot = MathHelper.ToDegrees(rot);
+            tgtRot = MathHelper.ToDegrees(tgtRot);
             float val;
                 val = rot - tgtRot;
 
@@ -81,13 +81,11 @@ namespace Snippets
         {
             // This is not a pure rotation because Y is mirrored: (1,0) with angle 0 gives (1,0),
             // and (0,1) gives (0,-1).
-            Vector2 result = new Vector2()
+            return new Vector2()
             {
                 X = (float)(v.X * System.Math.Cos(angle) + v.Y * System.Math.Sin(angle)),
                 Y = (float)(v.X * System.Math.Sin(angle) - v.Y * System.Math.Cos(angle))
             };
-            
-            return result;
         }
 
         public static Vector2 rotate2DAngle(float x, float y,
@@ -102,8 +100,7 @@ namespace Snippets
             Vector2 wall) {
             float factor = -2f * Vector2.Dot(vector, wall);
 
-            Vector2 result = factor * wall + vector;
-            return result;
+            return factor * wall + vector;
         }
     }
 }

@@ -62,20 +62,20 @@ namespace Snippets
 		public static void reportUnhandledException (Exception ex, string message = "", AddExtraDataToCrashReport extraReportFunc = null)
 		{
 			var reportMs = new MemoryStream ();
-			var rreportMs = new KMLWriter (reportMs);
-			rreportMs.writeProperty("versio",Tools.getGameExtendedVersion());
-			rreportMs.writeProperty ("hw", PlatformInfo.getPlatform().ToString());
-			rreportMs.writeProperty ("uid", g.anonymousUserId);
-			rreportMs.writeProperty ("timestamp", ServerTime.getServerTimeAsSQLString());
-			rreportMs.writeProperty ("customAppString",MainFSM.getCrashAppString());
-			rreportMs.writeProperty ("secondsRunning",g.tordeNoTime.totalMilis/1000);
-			rreportMs.writeProperty ("activations",XNAMain.instance.activations);
-			rreportMs.writeProperty ("lastAct", XNAMain.instance.lastActivationTimestamp/1000);
-			rreportMs.writeProperty ("man", PlatformInfo.getPhoneManufacturer());
-			rreportMs.writeProperty ("dev", PlatformInfo.getPhoneModel());
-			rreportMs.writeProperty ("os", PlatformInfo.getOSVersion());
+			var reportWriter = new KMLWriter (reportMs);
+			reportWriter.writeProperty("versio",Tools.getGameExtendedVersion());
+			reportWriter.writeProperty ("hw", PlatformInfo.getPlatform().ToString());
+			reportWriter.writeProperty ("uid", g.anonymousUserId);
+			reportWriter.writeProperty ("timestamp", ServerTime.getServerTimeAsSQLString());
+			reportWriter.writeProperty ("customAppString",MainFSM.getCrashAppString());
+			reportWriter.writeProperty ("secondsRunning",g.tordeNoTime.totalMilis/1000);
+			reportWriter.writeProperty ("activations",XNAMain.instance.activations);
+			reportWriter.writeProperty ("lastAct", XNAMain.instance.lastActivationTimestamp/1000);
+			reportWriter.writeProperty ("man", PlatformInfo.getPhoneManufacturer());
+			reportWriter.writeProperty ("dev", PlatformInfo.getPhoneModel());
+			reportWriter.writeProperty ("os", PlatformInfo.getOSVersion());
             if (extraReportFunc != null)
-                extraReportFunc(rreportMs);
+                extraReportFunc(reportWriter);
 
 			string s = message + "\n";
 			if (ex != null)
@@ -84,7 +84,7 @@ namespace Snippets
 			if (s.Length > 20000) {
 				s = s.Substring (0, 19999);
 			}
-			rreportMs.writeBinaryProperty ("stackTrace",Encoding.UTF8.GetBytes(s));
+			reportWriter.writeBinaryProperty ("stackTrace",Encoding.UTF8.GetBytes(s));
 			var data = reportMs.ToArray ();
 			string rep = Encoding.UTF8.GetString (data, 0, data.Length);
 			// Reports that come before the load has passed are built but never sent.

@@ -105,13 +105,13 @@ namespace Snippets
             }
         }
 
-        private void processSearchHeaders(ref MemoryStream ms, out bool headersRemoved, out int contentLength, out string requestHeaders)
+        private void processSearchHeaders(ref MemoryStream ms, out bool headersRemoved, out int contentLength, out string responseHeaders)
         {
             headersRemoved = false;
             // -1 means no Content-Length was found; the receive loop then only stops when a read
             // adds no bytes.
             contentLength = -1;
-            requestHeaders = null;
+            responseHeaders = null;
             byte[] arr = ms.ToArray();
             if (arr == null)
                 return;
@@ -130,14 +130,14 @@ namespace Snippets
             }
 
             string searchHeaders = str.Substring(0, headerEnd);
-            requestHeaders = searchHeaders;
-            int contentLengthDev = searchHeaders.IndexOf("Content-Length:", StringComparison.OrdinalIgnoreCase);
-            if (contentLengthDev != -1)
+            responseHeaders = searchHeaders;
+            int contentLengthIndex = searchHeaders.IndexOf("Content-Length:", StringComparison.OrdinalIgnoreCase);
+            if (contentLengthIndex != -1)
             {
-                string contentLengthStr = searchHeaders.Substring(contentLengthDev + "Content-Length:".Length);
-                int indexNull = contentLengthStr.IndexOf('\r');
-                if (indexNull != -1)
-                    contentLengthStr = contentLengthStr.Substring(0, indexNull);
+                string contentLengthStr = searchHeaders.Substring(contentLengthIndex + "Content-Length:".Length);
+                int lineEndIndex = contentLengthStr.IndexOf('\r');
+                if (lineEndIndex != -1)
+                    contentLengthStr = contentLengthStr.Substring(0, lineEndIndex);
                 // The value is cut at the first carriage return, so "Content-Length: 512\r\n"
                 // yields the text " 512".
                 contentLength = cpp.atoi(contentLengthStr);
@@ -181,8 +181,8 @@ namespace Snippets
         {
             // we don't know when the headers arrive, so 16kb should be enough
             bool headersArePresent = false;
-            int contentLenght = 0;
-            string headers = null;
+            int contentLength = 0;
+            string responseHeaders = null;
             // One 16 KB buffer is reused for every read; each read is copied into buf before the
             // next one starts.
             byte[] recvBytes = new byte[16384];
@@ -232,13 +232,13 @@ namespace Snippets
 
                     if (!headersArePresent)
                     {
-                        processSearchHeaders(ref buf, out headersArePresent, out contentLenght, out headers);
+                        processSearchHeaders(ref buf, out headersArePresent, out contentLength, out responseHeaders);
                     }
                 }
-                while (!headersArePresent || contentLenght == -1 || buf.Length < contentLenght);
+                while (!headersArePresent || contentLength == -1 || buf.Length < contentLength);
 
                 receivedData = buf.ToArray();
-                receivedHeaders = headers;
+                receivedHeaders = responseHeaders;
 
                 socket.Close();
                 // Signals the thread blocked in GET that receivedData and receivedHeaders are
@@ -256,9 +256,9 @@ namespace Snippets
 
         private byte[] buildRequestString(string url)
         {
-            Uri url2 = new Uri(url);
-            string host = url2.Authority;
-            string urlPath = url2.PathAndQuery;
+            Uri uri = new Uri(url);
+            string host = uri.Authority;
+            string urlPath = uri.PathAndQuery;
 
             string request = "";
             // The path and query go on the request line and the host in its own header, as
@@ -301,8 +301,7 @@ namespace Snippets
                     return null; // Error
                 
                 // Extract header
-                string redirect = headers.Substring(locationIndex + 10, locationIndexEnd - (locationIndex+10));
-                return redirect;
+                return headers.Substring(locationIndex + 10, locationIndexEnd - (locationIndex+10));
             }
             return null;
         }
@@ -315,9 +314,9 @@ namespace Snippets
         {
             try
             {
-                Uri url2 = new Uri(url);
-                string host = url2.Host;
-                int port = url2.Port;
+                Uri uri = new Uri(url);
+                string host = uri.Host;
+                int port = uri.Port;
                 asyncCallback = callbackFunc;
 
                 dataToSendToWebServer = buildRequestString(url);
@@ -353,7 +352,7 @@ namespace Snippets
                     // limit GET redirect to 2 tries
                     if (redirectCount > 2)
                         return receivedData;
-                    return GET(new Uri(url2, redirectURL).AbsoluteUri, callbackFunc, redirectCount + 1);
+                    return GET(new Uri(uri, redirectURL).AbsoluteUri, callbackFunc, redirectCount + 1);
                 }
                 
                 return receivedData;

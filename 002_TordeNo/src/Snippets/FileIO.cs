@@ -36,8 +36,7 @@ namespace Snippets {
             result.CopyTo(ms);
             result.Dispose();
             // Builds a fresh stream over the bytes so it begins at position 0 for readers.
-            ms = new MemoryStream(ms.ToArray());
-            return ms;
+            return new MemoryStream(ms.ToArray());
 		}
 
         public static bool contentFileExists(string fn) {
@@ -85,8 +84,7 @@ namespace Snippets {
         static string getLocalFileName(string fn) {
             fn = fn.Replace("\\","/");
             string dir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
-            string fullname = System.IO.Path.Combine(dir, fn);
-            return fullname;
+            return System.IO.Path.Combine(dir, fn);
         }
 
         public static MemoryStream readLocalFile(string fn) {

@@ -20,7 +20,7 @@ namespace Snippets {
     /// Stack of up to 16 menus, where only the top menu is updated and drawn.
     /// </summary>
     class GenericMenuManager {
-        int currentMenu = 0;
+        int menuCount = 0;
         const int MaxStackedMenus = 16;
         GenericMenu[] menuStack = new GenericMenu[MaxStackedMenus];
 
@@ -29,60 +29,60 @@ namespace Snippets {
         /// overwritten.
         /// </summary>
         public void clear() {
-            currentMenu = 0;
+            menuCount = 0;
         }
 
         public void addMenu(GenericMenu menu) {
             // A push onto a full stack is silently dropped and Initialize is not called.
-            if (currentMenu >= MaxStackedMenus)
+            if (menuCount >= MaxStackedMenus)
                 return;
-            menuStack[currentMenu++] = menu;
+            menuStack[menuCount++] = menu;
             menu.Initialize();
         }
 
         public void replaceMenu(GenericMenu menu) {
-            if (currentMenu > MaxStackedMenus)
+            if (menuCount > MaxStackedMenus)
                 return;
             // Replaces the top entry; on an empty stack, index -1 would be used.
-            currentMenu--;
-            menuStack[currentMenu++] = menu;
+            menuCount--;
+            menuStack[menuCount++] = menu;
             menu.Initialize();
         }
 
-        // currentMenu is either set by back or by addMenu, but always bigger than 0 when
+        // menuCount is either set by back or by addMenu, but always bigger than 0 when
         // back is called.
         public delegate void GoBackMenu();
         public GoBackMenu evtGoBackMenu;
 
         public void back() {
-            if (currentMenu > 0) {
+            if (menuCount > 0) {
                 // The menu is popped before the callback, so getCurrentMenu inside evtGoBackMenu
                 // returns the new top.
-                currentMenu--;
+                menuCount--;
 
                 if (evtGoBackMenu != null) {
                     evtGoBackMenu();
                 }
 
-                if (currentMenu > 0)
-                    menuStack[currentMenu - 1].gotFocusFromBack();
+                if (menuCount > 0)
+                    menuStack[menuCount - 1].gotFocusFromBack();
             }
         }
 
         public GenericMenu getCurrentMenu() {
-            if (currentMenu <= 0)
+            if (menuCount <= 0)
                 return null;
-            return menuStack[currentMenu - 1];
+            return menuStack[menuCount - 1];
         }
 
         public void Update(TordeNoTime gameTime) {
-            if (currentMenu > 0)
-                menuStack[currentMenu - 1].Update(gameTime);
+            if (menuCount > 0)
+                menuStack[menuCount - 1].Update(gameTime);
         }
 
         public void Draw(TordeNoTime gameTime) {
-            if (currentMenu > 0)
-                menuStack[currentMenu - 1].Draw(gameTime);
+            if (menuCount > 0)
+                menuStack[menuCount - 1].Draw(gameTime);
         }
     }
 }

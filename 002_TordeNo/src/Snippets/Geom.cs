@@ -28,8 +28,8 @@ namespace Snippets
                 return null;
             // result is in units of ray.Direction, as Intersects measures it.
             Vector3 ray_projectedPoint = ray.Position+(ray.Direction*result.Value);
-            Vector3 distantceVector=point - (ray_projectedPoint);
-            return distantceVector.Length();
+            Vector3 distanceVector=point - (ray_projectedPoint);
+            return distanceVector.Length();
         }
         
         // http://en.wikipedia.org/wiki/Line-plane_intersection
@@ -51,8 +51,7 @@ namespace Snippets
             // lambda is the position along vectorRecta, so a value of 1 means
             // puntRecta+vectorRecta.
             lambda = divident / divisor;
-            Vector3 collisio = puntRecta + (lambda * vectorRecta);
-            return collisio;
+            return puntRecta + (lambda * vectorRecta);
         }
 
 

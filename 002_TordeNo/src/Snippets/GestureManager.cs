@@ -68,11 +68,11 @@ namespace Snippets
         /// Deltas scale by zoom only; subtracting the start offset would be wrong for a relative
         /// movement.
         /// </summary>
-        static Vector2 screenDeltaToGame(Vector2 screenPos)
+        static Vector2 screenDeltaToGame(Vector2 screenDelta)
         {
             return new Vector2(
-                screenPos.X * guiTransformZoom.X,
-                screenPos.Y * guiTransformZoom.Y);
+                screenDelta.X * guiTransformZoom.X,
+                screenDelta.Y * guiTransformZoom.Y);
         }
 
 		/// <summary>
@@ -96,7 +96,7 @@ namespace Snippets
 				gestureSample = new GestureSample(
 					gestureSample.GestureType, 
 					gestureSample.Timestamp, 
-                    screenPositionToGUI(new Vector2(gestureSample.Position.X, gestureSample.Position.Y)) + new Vector2(0, extraYOffset), 
+                    screenPositionToGUI(gestureSample.Position) + new Vector2(0, extraYOffset), 
                     screenPositionToGUI(gestureSample.Position2) + new Vector2(0, extraYOffset), 
 					screenDeltaToGame(gestureSample.Delta), 
 					screenDeltaToGame(gestureSample.Delta2));

@@ -282,7 +282,6 @@ namespace Snippets
 		{
 			KMLReader reader = new KMLReader();
 			string key;
-			string value;
 			
 			if (setupAdvertString == null) return;
 			
@@ -414,9 +413,9 @@ namespace Snippets
 		
 		public void maybeDisplayAd()
 		{
-			int dm = (TordeNo.g.tordeNoTime.totalMilis - lastDisplayTime) / 1000;
+			int secondsSinceLastAd = (TordeNo.g.tordeNoTime.totalMilis - lastDisplayTime) / 1000;
 			
-			if ( dm >= secondsBetweenAds)
+			if ( secondsSinceLastAd >= secondsBetweenAds)
 				displayAd();
 		}
 		

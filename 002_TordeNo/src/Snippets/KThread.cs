@@ -16,8 +16,7 @@ namespace Snippets
         /// </summary>
         public KThread(KThreadStart startFunc)
         {
-            ThreadStart start = new ThreadStart(startFunc);
-            thread = new Thread(start);
+            thread = new Thread(new ThreadStart(startFunc));
         }
 
         public void Start()

@@ -83,14 +83,13 @@ namespace Snippets
                 str = Encoding.UTF8.GetString(arr, 0, arr.Length);
 
                 XDocument doc = XDocument.Parse(str);
-                var nodes = doc.Descendants("resources");
 
                 var elements = doc.Descendants("string");
                 foreach (XElement node in elements)
                 {
                     // on language files, the strings are represented like "foo\nbar". change them with the \n mark with the real string
-                    string key = node.Attribute("name").Value.ToString();
-                    string value = node.Value.ToString();
+                    string key = node.Attribute("name").Value;
+                    string value = node.Value;
 
                     if (replaceCRonName)
                     {

@@ -114,7 +114,7 @@ namespace Snippets
                 if (gamesInOrder[i].Length == 0)
                     break;
                 int gameID = cpp.atoi(gamesInOrder[i]);
-                if (gameID != 16)
+                if (gameID != TordeNo.g.gameID)
                     gameList.Add(gameID);                
             }
             return gameList;
@@ -147,8 +147,7 @@ namespace Snippets
         public int getCurrentStringChecksum()
         {
             string temp = cfg.ownAdsString.Replace("\r", "").Replace("\n", ""); // temporal ad file has different end of line characters, depending the OS
-            int chcksum = Tools.checksum24bits(temp);
-            return chcksum;
+            return Tools.checksum24bits(temp);
         }
 
         public bool reloadOwnAdInformation(int currentGameID, string country)
@@ -246,8 +245,7 @@ namespace Snippets
             }
             // choose a random ad the 'corresponding kind' (for instance the text ads + graphics)
             int adToShow = cpp.randBetween(0, adsToSelectFrom);
-            AdElement bannerAd = separatedList[adToShow];
-            return bannerAd;
+            return separatedList[adToShow];
         }
         
         private AdElement getRandomBannerAd()
@@ -462,7 +460,7 @@ namespace Snippets
                         playBackSound();
                         internalDismissAd();
                         TordeNo.g.googleTracker.trackEvent("fullAdvert", "moreGames", adNameForReport);
-                        Tools.openOurGames(16, TordeNo.g.cfg.onlineID, ad.gameLink);
+                        Tools.openOurGames(TordeNo.g.gameID, TordeNo.g.cfg.onlineID, ad.gameLink);
                         break;
                 }
             }

@@ -53,8 +53,7 @@ namespace Snippets {
 			try {
 				// This queries the OpenGL ES 2.0 renderer string. Any exception gives "?!", so
 				// callers always receive a string.
-				string mf = OpenTK.Graphics.ES20.GL.GetString(OpenTK.Graphics.ES20.All.Renderer);
-				return mf;
+				return OpenTK.Graphics.ES20.GL.GetString(OpenTK.Graphics.ES20.All.Renderer);
 			} catch(Exception) {
 				return "?!";
 			}
@@ -67,14 +66,12 @@ namespace Snippets {
 
 		/*******************************************************************/
 		static public string getPhoneModel () {
-			string r = Build.Model;
-			return r;
+			return Build.Model;
 		}
 
 		/*******************************************************************/
 		static public string getPhoneCodename () {
-			string r = Build.Device;
-			return r;
+			return Build.Device;
 		}
 
 		/*******************************************************************/

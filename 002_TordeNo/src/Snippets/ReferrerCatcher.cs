@@ -32,8 +32,7 @@ namespace Snippets
 				if (String.IsNullOrEmpty (referrer)) {
 					referrer = "NO_REFERRER_SET";
 				}
-				string rf = string.Format ("referrer {0} , User {1}",referrer,TordeNo.g.anonymousUserId);
-				NetSend.debugLog (-1, rf, "DEBUG_LOG");
+				NetSend.debugLog (-1, string.Format ("referrer {0} , User {1}",referrer,TordeNo.g.anonymousUserId), "DEBUG_LOG");
 			}
 			else {
 				NetSend.debugLog (-1, "Null extras on referrer", "DEBUG_LOG");

@@ -63,8 +63,8 @@ namespace Snippets {
 					throw new FileNotFoundException(fn);
 				}
 				
-				byte[] mypaytostream = ms.ToArray();
-				String s = Encoding.UTF8.GetString(mypaytostream, 0, mypaytostream.Length);
+				byte[] bytes = ms.ToArray();
+				String s = Encoding.UTF8.GetString(bytes, 0, bytes.Length);
 				
 				XDocument mydocument = XDocument.Parse(s);
 				
@@ -74,27 +74,27 @@ namespace Snippets {
 
 				AtlasInfo spriteProperties;
 
-				foreach(XElement stuff in sprites) {
+				foreach(XElement sprite in sprites) {
 					spriteProperties = new AtlasInfo();
 					spriteProperties.texturePack = this;
 					// The n, x, y, w and h attributes are required. If one is absent, Attribute
 					// returns null, the Value access throws, and the whole load ends.
-					spriteProperties.name = stuff.Attribute("n").Value.ToString();	// String is used as a XML attribute for containing the name of the information.
+					spriteProperties.name = sprite.Attribute("n").Value;	// String is used as a XML attribute for containing the name of the information.
 
 					spriteProperties.rect = new Rectangle();	// String is used as a XML attribute for containing the x value of the information.
-					spriteProperties.rect.X = cpp.atoi(stuff.Attribute("x").Value.ToString());
-					spriteProperties.rect.Y = cpp.atoi(stuff.Attribute("y").Value.ToString());		// String  Used as a XML attribute for containing the y value of the information.
-					spriteProperties.rect.Width = cpp.atoi(stuff.Attribute("w").Value.ToString());	// String is Used as a XML attribute for containing the width value of the information.
-					spriteProperties.rect.Height = cpp.atoi(stuff.Attribute("h").Value.ToString());	// String is Used as a XML attribute for containing the height value of the information.
+					spriteProperties.rect.X = cpp.atoi(sprite.Attribute("x").Value);
+					spriteProperties.rect.Y = cpp.atoi(sprite.Attribute("y").Value);		// String  Used as a XML attribute for containing the y value of the information.
+					spriteProperties.rect.Width = cpp.atoi(sprite.Attribute("w").Value);	// String is Used as a XML attribute for containing the width value of the information.
+					spriteProperties.rect.Height = cpp.atoi(sprite.Attribute("h").Value);	// String is Used as a XML attribute for containing the height value of the information.
 
 					spriteProperties.originalRect = new Rectangle();	// String is used as a XML attribute for containing the unTrimmed X value of the information.
 					// Only oX is checked, so when it is present, oY, oW and oH must be present
 					// too.
-					if(stuff.Attribute("oX")!=null) {
-						spriteProperties.originalRect.X = cpp.atoi(stuff.Attribute("oX").Value.ToString());
-						spriteProperties.originalRect.Y = cpp.atoi(stuff.Attribute("oY").Value.ToString());		// String used as a XML attribute for containing the unTrimmed Y value of the information.
-						spriteProperties.originalRect.Width = cpp.atoi(stuff.Attribute("oW").Value.ToString());	// String is used as a XML attribute for containing the unTrimmed width value of the information.
-						spriteProperties.originalRect.Height = cpp.atoi(stuff.Attribute("oH").Value.ToString());	// String is used as a XML attribute for containing the unTrimmed height value of the information.
+					if(sprite.Attribute("oX")!=null) {
+						spriteProperties.originalRect.X = cpp.atoi(sprite.Attribute("oX").Value);
+						spriteProperties.originalRect.Y = cpp.atoi(sprite.Attribute("oY").Value);		// String used as a XML attribute for containing the unTrimmed Y value of the information.
+						spriteProperties.originalRect.Width = cpp.atoi(sprite.Attribute("oW").Value);	// String is used as a XML attribute for containing the unTrimmed width value of the information.
+						spriteProperties.originalRect.Height = cpp.atoi(sprite.Attribute("oH").Value);	// String is used as a XML attribute for containing the unTrimmed height value of the information.
 					} else {
 						// Without trim data, the original rect is the sprite's own size at the
 						// origin. For example, w=40 h=20 gives (0,0,40,20).

@@ -70,8 +70,8 @@ namespace Snippets
             {
                 // Fraction of elapsed time, for example 150 ms of 600 ms gives 0.25, which
                 // fastStartStep turns into 0.4375 of the distance.
-                float temp = (float)currentTime / (float)totalTime;
-                float interp = InterpolatorFunc.fastStartStep(temp);
+                float timeFraction = (float)currentTime / (float)totalTime;
+                float interp = InterpolatorFunc.fastStartStep(timeFraction);
                 float interpX = Tools.lerp(startPosition.X, targetPosition.X, interp);
                 float interpY = Tools.lerp(startPosition.Y, targetPosition.Y, interp);
                 currentPosition = new Vector2(interpX, interpY);

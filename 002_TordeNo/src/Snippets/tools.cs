@@ -89,8 +89,7 @@ namespace Snippets
             {
                 // The 8x8 placeholder is created with no pixel data set, so callers get a texture
                 // of the right type instead of null.
-                Texture2D tex = new Texture2D(g.GraphicsDevice, 8, 8);
-                return tex;
+                return new Texture2D(g.GraphicsDevice, 8, 8);
             }
             catch
             {
@@ -109,8 +108,7 @@ namespace Snippets
         {
             try
             {
-                Texture2D tex = g.Content.Load<Texture2D>(fn);
-                return tex;
+                return g.Content.Load<Texture2D>(fn);
             }
             catch
             {
@@ -142,8 +140,7 @@ namespace Snippets
             {
                 try
                 {
-                    Texture2D tex = new Texture2D(g.GraphicsDevice, 32, 32);
-                    return tex;
+                    return new Texture2D(g.GraphicsDevice, 32, 32);
                 }
                 catch
                 {
@@ -163,8 +160,7 @@ namespace Snippets
             try
             {
                 MemoryStream ms = FileIO.readContentFile(fn);
-                Texture2D tex = Texture2D.FromStream(g.GraphicsDevice, ms);
-                return tex;
+                return Texture2D.FromStream(g.GraphicsDevice, ms);
             }
             catch
             {
@@ -180,8 +176,7 @@ namespace Snippets
                     NetSend.logCrash("Warning: Error loading texture " + fn);
                     // Not guarded like createDummyTexture; if this allocation fails, the exception
                     // reaches the caller.
-                    Texture2D tex = new Texture2D(g.GraphicsDevice, 32, 32);
-                    return tex;
+                    return new Texture2D(g.GraphicsDevice, 32, 32);
                 }
             }
         }
@@ -194,16 +189,15 @@ namespace Snippets
         {
             try
             {
-                SoundEffect tex = g.Content.Load<SoundEffect>(fn);
-                return tex;
+                return g.Content.Load<SoundEffect>(fn);
             }
             catch
             {
                 try
                 {
-                    SoundEffect tex = g.Content.Load<SoundEffect>(fn);
+                    SoundEffect sound = g.Content.Load<SoundEffect>(fn);
                     NetSend.debugLog(-1, "Warning: Error loading sfx " + fn + " but loaded on second try");
-                    return tex;
+                    return sound;
                 }
                 catch
                 {
@@ -220,8 +214,7 @@ namespace Snippets
         {
             try
             {
-                Model tex = g.Content.Load<Model>(fn);
-                return tex;
+                return g.Content.Load<Model>(fn);
             }
             catch (Exception e)
             {
@@ -229,9 +222,9 @@ namespace Snippets
             }
             try
             {
-                Model tex = g.Content.Load<Model>(fn);
+                Model model = g.Content.Load<Model>(fn);
                 NetSend.debugLog(-1, "Warning: Error loading model " + fn + " but loaded on second try");
-                return tex;
+                return model;
             }
             catch (Exception e)
             {
@@ -251,8 +244,7 @@ namespace Snippets
             g.Content.Load<Song>(fn);
             try
             {
-                Song tex = g.Content.Load<Song>(fn);
-                return tex;
+                return g.Content.Load<Song>(fn);
             }
             catch (Exception e)
             {
@@ -260,9 +252,9 @@ namespace Snippets
             }
             try
             {
-                Song tex = g.Content.Load<Song>(fn);
+                Song song = g.Content.Load<Song>(fn);
                 NetSend.debugLog(-1, "Warning: Error loading song " + fn + " but loaded on second try");
-                return tex;
+                return song;
             }
             catch (Exception e)
             {
@@ -373,9 +365,9 @@ namespace Snippets
 
         public static void openMarketplace(string gameID)
         {
-            // The referrer value is the fixed number 16.
+            // The referrer value is this game's id, g.gameID.
             string query =
-                string.Format("id={0}&referrer=tracking_id_frommygame_{1}", gameID, 16);
+                string.Format("id={0}&referrer=tracking_id_frommygame_{1}", gameID, g.gameID);
             try
             {
                 Intent intent = new Intent(Intent.ActionView);
@@ -577,15 +569,15 @@ namespace Snippets
         public static Vector3[] toVector3Array(byte[] arr)
         {
             int count;
-            BinaryReader ms = new BinaryReader(new MemoryStream(arr));
+            BinaryReader reader = new BinaryReader(new MemoryStream(arr));
             // Any 1 to 11 trailing bytes are ignored.
             var result = new Vector3[arr.Length/12];
             for (count = 0; count < arr.Length/12; ++count)
             {
                 
-                result[count].X = ms.ReadSingle();
-                result[count].Y = ms.ReadSingle();
-                result[count].Z = ms.ReadSingle();
+                result[count].X = reader.ReadSingle();
+                result[count].Y = reader.ReadSingle();
+                result[count].Z = reader.ReadSingle();
             }
             return result;
         }
@@ -595,8 +587,8 @@ namespace Snippets
         /// </summary>
         public static float lerp(float destinationVal1, float destinationVal2, float sourceVal1, float sourceVal2, float value)
         {
-            float weigth = (value - sourceVal1) / (sourceVal2 - sourceVal1); // return value between 0-1
-            return lerp(destinationVal1, destinationVal2, weigth);
+            float weight = (value - sourceVal1) / (sourceVal2 - sourceVal1); // return value between 0-1
+            return lerp(destinationVal1, destinationVal2, weight);
         }
 
         /// <summary>
@@ -604,64 +596,54 @@ namespace Snippets
         /// </summary>
         public static float lerpWithSaturation(float destinationVal1, float destinationVal2, float sourceVal1, float sourceVal2, float value)
         {
-            float weigth = (value - sourceVal1) / (sourceVal2 - sourceVal1); // return value between 0-1
-            return lerpWithSaturation(destinationVal1, destinationVal2, weigth);
+            float weight = (value - sourceVal1) / (sourceVal2 - sourceVal1); // return value between 0-1
+            return lerpWithSaturation(destinationVal1, destinationVal2, weight);
         }
 
-        public static float lerp(float val1, float val2, float weigth)
+        public static float lerp(float val1, float val2, float weight)
         {
-            float res;
-
-            res = val1 + (val2 - val1) * weigth;
-            return res;
+            return val1 + (val2 - val1) * weight;
         }
 
-        public static float lerpWithSaturation(float val1, float val2,  float weigth)
+        public static float lerpWithSaturation(float val1, float val2,  float weight)
         {
-            if (weigth < 0)
+            if (weight < 0)
             {
-                weigth = 0;
+                weight = 0;
             }
-            if (weigth > 1)
+            if (weight > 1)
             {
-                weigth = 1;
+                weight = 1;
             }
-            float res;
-            res = val1 + (val2 - val1) * weigth;
-            return res;
+            return val1 + (val2 - val1) * weight;
         }
 
         public static Vector2 lerp(Vector2 destinationVal1, Vector2 destinationVal2, float sourceVal1, float sourceVal2, float value)
         {
-            float weigth = (value - sourceVal1) / (sourceVal2 - sourceVal1); // return value between 0-1
-            return lerp(destinationVal1, destinationVal2, weigth);
+            float weight = (value - sourceVal1) / (sourceVal2 - sourceVal1); // return value between 0-1
+            return lerp(destinationVal1, destinationVal2, weight);
         }
 
         public static Vector2 lerpWithSaturation(Vector2 destinationVal1, Vector2 destinationVal2, float sourceVal1, float sourceVal2, float value)
         {
-            float weigth = (value - sourceVal1) / (sourceVal2 - sourceVal1); // return value between 0-1
-            return lerpWithSaturation(destinationVal1, destinationVal2, weigth);
+            float weight = (value - sourceVal1) / (sourceVal2 - sourceVal1); // return value between 0-1
+            return lerpWithSaturation(destinationVal1, destinationVal2, weight);
         }
-        public static Vector2 lerp(Vector2 val1, Vector2 val2, float weigth)
+        public static Vector2 lerp(Vector2 val1, Vector2 val2, float weight)
         {
-            Vector2 res;
-
-            res = val1 + (val2 - val1) * weigth;
-            return res;
+            return val1 + (val2 - val1) * weight;
         }
-        public static Vector2 lerpWithSaturation(Vector2 val1, Vector2 val2, float weigth)
+        public static Vector2 lerpWithSaturation(Vector2 val1, Vector2 val2, float weight)
         {
-            if (weigth < 0)
+            if (weight < 0)
             {
-                weigth = 0;
+                weight = 0;
             }
-            if (weigth > 1)
+            if (weight > 1)
             {
-                weigth = 1;
+                weight = 1;
             }
-            Vector2 res;
-            res = val1 + (val2 - val1) * weigth;
-            return res;
+            return val1 + (val2 - val1) * weight;
         }
         /// <summary>
         /// Scales the virtual GUI size to the last viewport, so GUI code draws in GUI units.
