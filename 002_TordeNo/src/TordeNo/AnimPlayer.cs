@@ -28,9 +28,8 @@ namespace TordeNo {
             // endedAnimation is true only on the tick the last frame was passed, and is cleared
             // again on the next call.
             endedAnimation = false;
-            int thr = interframeDelay;
             // Strictly greater, so with the default delay of 16 a frame lasts 17 ticks.
-            if (currentFrameStep > thr) {
+            if (currentFrameStep > interframeDelay) {
                 currentFrameStep = 0;
                 currentFrame++;
                 if (currentFrame >= animSprites.Length) {

@@ -40,8 +40,8 @@ namespace TordeNo
             Content.RootDirectory = "Content";
 
             this.IsFixedTimeStep = false;
-            // With IsFixedTimeStep off, this target is not enforced; frame times are clamped later
-            // by limitTo instead.
+            // XNAMain.postConstructor, run at the end of this constructor, turns IsFixedTimeStep
+            // back on with the same 1/60 s target; frame times are also clamped by limitTo.
             this.TargetElapsedTime = System.TimeSpan.FromSeconds(1.0 / 60.0);
 
             g.graphics.DeviceReset += new System.EventHandler<EventArgs>(OnDeviceReset);

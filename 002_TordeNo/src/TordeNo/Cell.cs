@@ -54,7 +54,7 @@ namespace TordeNo{
 			if(cellType != CellType.BrokenStone)
 				return false;
 
-			int t = stoneFrameCount - 400;
+			int t = stoneFrameCount - g.DisappearingStonePeriod;
 			if(t >= 0) // reappears
 			 	return true;
 			
@@ -89,7 +89,7 @@ namespace TordeNo{
 				return false;
 			if(cell.cellType != CellType.BrokenStone)
 				return false;
-			int t = cell.stoneFrameCount - 400;
+			int t = cell.stoneFrameCount - g.DisappearingStonePeriod;
 			if(t >= 0) // disappearing
 			 	return true;
 			
@@ -104,7 +104,7 @@ namespace TordeNo{
 		public Point pos;
 		public bool disappearing;
 		public bool removeFromGame;
-		public Anim anim = new Anim();
+		public Anim anim = Anim.None;
 		[XmlIgnoreAttribute]
 		public Enemy broughtByEnemy = null;
 
@@ -158,8 +158,8 @@ namespace TordeNo{
 			int nx = cimg.rect.Width;
 			int ny = cimg.rect.Height;
 			// Sprites are drawn at double size, so the trimmed-frame offsets are doubled as well.
-			int cx = cpos.X + (int) (cimg.originalRect.X - cimg.offsetX)*2;
-			int cy = cpos.Y + (int) (cimg.originalRect.Y - cimg.offsetY)*2;
+			int cx = cpos.X + (cimg.originalRect.X - cimg.offsetX)*2;
+			int cy = cpos.Y + (cimg.originalRect.Y - cimg.offsetY)*2;
 			
 
 			if(broughtByEnemy != null)
@@ -190,7 +190,7 @@ namespace TordeNo{
 			
 		
 			g.guiSpriteBatch.
-			Draw(cimg.tex,rect,new Rectangle?(cimg.rect),col ,0.0f,
+			Draw(cimg.tex,rect,cimg.rect,col ,0.0f,
 			Vector2.Zero,effects,1.0f);
 		}
 	}
@@ -249,7 +249,7 @@ namespace TordeNo{
 					animPlayer.interframeDelay = 20;
 					animPlayer.stillAnim = true;
 					// The still animation shows one fixed frame picked by giftColor, in the range
-					// 0 to 3.
+					// 0 to 2 (randBetween(0,3) in loadFromObjectList).
 					animPlayer.currentFrame = giftColor;
 					timeToGlitter = Snippets.cpp.randBetween(80,420);
 					break;
@@ -407,10 +407,7 @@ namespace TordeNo{
 
 	System.IO.MemoryStream openLevelFile(string subfn)
 	{
-		System.IO.MemoryStream fileSubfile = null;
-		if(fileSubfile == null)			
-			fileSubfile = Snippets.FileIO.readContentFile(subfn);
-		return fileSubfile;
+		return Snippets.FileIO.readContentFile(subfn);
 	}
 	
 	bool loadLevelFromFile(string fn)

@@ -84,12 +84,12 @@ namespace TordeNo
                 // from the fixed touch zones.
                 dragControlMethod();
 
-                bool lA = leftPressed, lR = rightPressed;
+                bool dragLeft = leftPressed, dragRight = rightPressed;
                 upPressed = downPressed = false;
 
                 touchControlMethod();
-                leftPressed = lA;
-                rightPressed = lR;
+                leftPressed = dragLeft;
+                rightPressed = dragRight;
             }
 
             Rectangle backRect;

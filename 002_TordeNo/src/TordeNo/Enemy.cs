@@ -75,12 +75,12 @@ namespace TordeNo
                     stuckInCell = g.level.getCellAt(x, y);
                 }
             }
-            int got = tree.getInt("gt", -1);
-            if (got != -1)
+            int treasureIndex = tree.getInt("gt", -1);
+            if (treasureIndex != -1)
             {
                 // The restored treasure gets its broughtByEnemy link back so no other enemy grabs
                 // it.
-                grabbedTreasure = g.level.gameObjectList[got];
+                grabbedTreasure = g.level.gameObjectList[treasureIndex];
                 grabbedTreasure.broughtByEnemy = this;
             }
         }
@@ -841,8 +841,8 @@ namespace TordeNo
         bool tryToRespawn()
         {
             Point playerPos = g.partida.player.pos;
-            int dx = Math.Abs((int)(playerPos.X - pos.X)) / 32;
-            int dy = Math.Abs((int)(playerPos.Y - pos.Y)) / 32;
+            int dx = Math.Abs(playerPos.X - pos.X) / 32;
+            int dy = Math.Abs(playerPos.Y - pos.Y) / 32;
 
             // Respawn is refused while the player is within 8 cells horizontally and 6 vertically;
             // e.g. a 200 pixel horizontal gap gives dx = 6 and blocks the respawn if dy is under

@@ -89,7 +89,7 @@ namespace TordeNo
 
             Tools.beginGuiSpriteBatch();
             RectangleDrawer.draw(g.guiSpriteBatch, new Rectangle(0, 0, g.guiWidth, g.guiHeight), col);
-            // Ends g.spriteBatch even though drawing went to g.guiSpriteBatch.
+            // g.spriteBatch is g.guiSpriteBatch under another name (g.cs), so this ends the batch begun above.
             g.spriteBatch.End();
         }
     }

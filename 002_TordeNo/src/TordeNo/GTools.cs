@@ -69,9 +69,9 @@ namespace TordeNo
 		public static Point realPositionToCellPosition(Point pos)
 		{
 			Point retu = new Point();
-			retu.X = pos.X / 32;
-			retu.Y = pos.Y / 32;
-			if(pos.X < 0 && pos.X % 32 != 0)
+			retu.X = pos.X / g.GrSz;
+			retu.Y = pos.Y / g.GrSz;
+			if(pos.X < 0 && pos.X % g.GrSz != 0)
 			{
 				--retu.X;
 			}
@@ -81,9 +81,9 @@ namespace TordeNo
 		public static Point realPositionToCellPosition(int x, int y)
 		{
 			Point retu = new Point();
-			retu.X = x / 32;
-			retu.Y = y / 32;
-			if(x < 0 && x % 32 != 0)
+			retu.X = x / g.GrSz;
+			retu.Y = y / g.GrSz;
+			if(x < 0 && x % g.GrSz != 0)
 			{
 				--retu.X;
 			}
@@ -91,11 +91,11 @@ namespace TordeNo
 		}
 		public static Point cellPositionToRealPosition(Point pos)
 		{
-			return new Point() { X = pos.X * 32, Y = pos.Y * 32 };
+			return new Point() { X = pos.X * g.GrSz, Y = pos.Y * g.GrSz };
 		}
 		public static Point cellPositionToRealPosition(int x, int y)
 		{
-			return new Point() { X = x * 32, Y = y * 32 };
+			return new Point() { X = x * g.GrSz, Y = y * g.GrSz };
 		}
 		
 		public static void beginGameSpriteBatch(SpriteSortMode sortMode = SpriteSortMode.Deferred, BlendState blendState = null, SamplerState samplerState = null, DepthStencilState depthStencilState = null, RasterizerState rasterizerState = null)

@@ -31,8 +31,8 @@ namespace TordeNo {
         }
 
         static void acquireData () {
-            // Indexes 0 to 3 hold left, right, up and down in that order; callers index by
-            // direction.
+            // Indexes 0 to 3 hold left, right, up and down in that order, which is not the order
+            // of Direction (up, down, left, right); callers use the literal index.
             fletxa = new Rectangle[4];
             fletxa[0] = texturePack.getSpriteRectangleByName("huds/left.png");
             fletxa[1] = texturePack.getSpriteRectangleByName("huds/right.png");

@@ -209,7 +209,7 @@ namespace TordeNo
       
         public void spawnExit()
         {
-            bool b = true;
+            bool allExitsOffMap = true;
 
             // Runs at most every 200 ms, turning one cell per exit into stairs and moving that
             // exit up a row; it stops once every exit is off the map.
@@ -226,11 +226,11 @@ namespace TordeNo
                 {
                     c.cellType = CellType.Stairs;
                     cp.Y--;
-                    b = false;
+                    allExitsOffMap = false;
                 }
             }
 
-            if (b)
+            if (allExitsOffMap)
             {
                 g.level.exitList.Clear();
                 g.partida.spawnExitMode = false;
@@ -284,13 +284,13 @@ namespace TordeNo
 
             // The previous render target is saved and restored so that drawing into an outer
             // target keeps working.
-            RenderTargetBinding[] rbidings = g.GraphicsDevice.GetRenderTargets();
+            RenderTargetBinding[] previousBindings = g.GraphicsDevice.GetRenderTargets();
 
             g.GraphicsDevice.SetRenderTarget(rt2d);
             Render.gameRender();
 
-            if (rbidings.Length > 0)
-                g.GraphicsDevice.SetRenderTarget((RenderTarget2D)rbidings[0].RenderTarget);
+            if (previousBindings.Length > 0)
+                g.GraphicsDevice.SetRenderTarget((RenderTarget2D)previousBindings[0].RenderTarget);
             else
                 g.GraphicsDevice.SetRenderTarget(null);
 

@@ -76,8 +76,8 @@ public static void update()
 			break;
 		case "menu":
 			Sound.playSfx(Sound.accept);
-			// Level 59 is treated as the last level. Finishing it clears the saved game instead of
-			// saving a resume point.
+			// Level 59 is treated as the last level: leaving it for the menu clears the saved game
+			// instead of saving a resume point.
 			if(g.nLevel != 59)
 				GameStorage.saveTombstone();
 			else
@@ -267,7 +267,7 @@ private static void specialDrawBG()
 {
 	// The background fades in at 1/8 opacity per second and reaches full opacity after 8 seconds.
 	// resetFlags restarts the fade.
-	fadeInCount += (float) (g.tordeNoTime.secondsThisFrame) * (1f/8f);
+	fadeInCount += g.tordeNoTime.secondsThisFrame * (1f/8f);
 	float transparency = fadeInCount;
 	if(transparency > 1)
 		transparency = 1;
@@ -376,8 +376,8 @@ private static void initializeInterstitials()
 	
 	if(g.intAdManager != null)
 	{
-		// There are at least 90 time units between interstitials, in whatever unit IntAdManager
-		// uses.
+		// At least 90 seconds between interstitials, unless the configuration applied next
+		// carries its own {time}.
 		g.intAdManager.setTimeBetweenAds(90);
 		g.intAdManager.setAdvertConfiguration(g.cfg.intAdCfg.getAdvertString());
 		g.intAdManager.update(g.tordeNoTime,g.cfg.noAdvertsPurchased);
@@ -401,7 +401,7 @@ public static void initialize()
 {
 	ThreadLoading.firstLoadObject();
 	
-	g.ownAds.reloadOwnAdInformation(16,g.cfg.country);
+	g.ownAds.reloadOwnAdInformation(g.gameID,g.cfg.country);
 	
 	initializeAdverts();
 	initializeInterstitials();
@@ -438,7 +438,7 @@ public static void loadP1()
 		}
 	}
 
-	g.ownAds.reloadOwnAdInformation(16,g.cfg.country);
+	g.ownAds.reloadOwnAdInformation(g.gameID,g.cfg.country);
 }
 }//Initialization
 

@@ -209,7 +209,7 @@ namespace TordeNo
 
         public static bool isTombstoneAvailable()
         {
-            return FileIO.localFileExists(String.Format("tombstone.kml"));
+            return FileIO.localFileExists("tombstone.kml");
         }
     }
 }

@@ -36,8 +36,8 @@ namespace TordeNo
             switch (TordeNo.g.status)
             {
                 case FSMStatus.FSM_PLAYING:
-                	// During play the level index is reported, e.g. "play 7"; other states report
-                	// their enum name.
+                	// During play the level index is reported, e.g. "play 7"; the menu reports "menu"
+                	// and other states their enum name.
                 	TordeNo.g.googleTracker.keepAlive(string.Format("play {0}", TordeNo.g.nLevel));
                     break;
 				case FSMStatus.FSM_MENU:

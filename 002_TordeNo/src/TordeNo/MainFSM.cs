@@ -44,7 +44,7 @@ namespace TordeNo
 			g.stats.milisPlayed += kgt.milisThisFrame;
 			
 		}
-		public void initMainMenu(bool allowIntersticial = true)
+		public void initMainMenu(bool allowInterstitial = true)
 		{
 			g.menuManager.clear();
 			g.menuManager.addMenu (new MenuMain());
@@ -56,7 +56,7 @@ namespace TordeNo
 			}
 			if(!g.cfg.noAdvertsPurchased)
 			{
-				if(allowIntersticial)
+				if(allowInterstitial)
 				{
 					showInitialInterstitial();
 				}

@@ -178,8 +178,8 @@ namespace TordeNo
                 p.pos = pos;
                 p.pos.X += cpp.fRandBetween(-12, 12);    //Randomize pos a bit.
                 p.pos.Y -= cpp.fRandBetween(0, 24);
-                // Debris is thrown up at 4 to 7 px per frame. It keeps the default 5000 ms life
-                // span, and its bounce is whatever the reused slot last held.
+                // Debris is thrown up at 4 to 7 px per frame. Its life span and bounce are whatever
+                // the reused slot last held (5000 ms and 0.6 in a slot never used for walk dust).
                 p.speed = new Vector2(cpp.fRandBetween(-1, 1), cpp.fRandBetween(-4, -7));
                 p.escapeY = (int)escapeY;
             }

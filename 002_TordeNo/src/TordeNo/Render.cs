@@ -10,7 +10,7 @@ namespace TordeNo
 {
 	static class Render
 	{     
-        const int sz = 32;
+        const int sz = g.GrSz;
 
         static System.Text.StringBuilder debugWorkSB = new StringBuilder(128);
 
@@ -83,7 +83,7 @@ namespace TordeNo
                 }
                 // There is no upper bound check here, so stoneFrameCount must stay below 400 +
                 // blockReappear.Length * 5 or the index runs past the array.
-                int reappearing = cell.stoneFrameCount - 400;
+                int reappearing = cell.stoneFrameCount - g.DisappearingStonePeriod;
                 if (reappearing >= 0)
                 {
                     spriteToRender = GameGfx.blockReappear[reappearing / animationPassoSize];
@@ -107,11 +107,11 @@ namespace TordeNo
 				// borderExtraScroll tiles beyond the level. Example: levelWidth 40, guiWidth 800,
 				// border 0 gives X between 0 and 480.
 				g.viewPos.X = g.partida.player.pos.X - (g.guiWidth / 2);
-				g.viewPos.X = Math.Max(g.viewPos.X, - (32* borderExtraScroll));
+				g.viewPos.X = Math.Max(g.viewPos.X, - (sz * borderExtraScroll));
 				g.viewPos.X = Math.Min(g.viewPos.X, (g.level.levelWidth * sz) - g.guiWidth + (sz * borderExtraScroll) );
 
 				g.viewPos.Y = g.partida.player.pos.Y - (g.guiHeight / 2);
-				g.viewPos.Y = Math.Max(g.viewPos.Y, - (32* borderExtraScroll) );
+				g.viewPos.Y = Math.Max(g.viewPos.Y, - (sz * borderExtraScroll) );
 				g.viewPos.Y = Math.Min(g.viewPos.Y, (g.level.levelHeight * sz) - g.guiHeight + (sz * borderExtraScroll) );
 			}
 			//Background

@@ -176,7 +176,7 @@ namespace TordeNo
 		static float lightAmount;
 		static void drawLightsOffEffect(Texture2D tex)
 		{
-			lightAmount -= (float)g.tordeNoTime.secondsThisFrame;
+			lightAmount -= g.tordeNoTime.secondsThisFrame;
 
 			if ( lightAmount < 0.5f )
 			{

@@ -25,7 +25,7 @@ namespace TordeNo
 		static void updateBrokenCell(Cell cell)
 		{
 			int framesPerBlockRegen = 5;
-			int count = cell.stoneFrameCount - 400;
+			int count = cell.stoneFrameCount - g.DisappearingStonePeriod;
 			
 			if(count + 1 >= (GameGfx.blockReappear.Length-1)*framesPerBlockRegen)
 			{

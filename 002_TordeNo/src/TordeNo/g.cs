@@ -89,14 +89,14 @@ namespace TordeNo {
         /// dropped. Each line is prefixed with a running counter.
         /// </summary>
         public static void log(string str) {
-            string my = string.Format ("{0}:", value);
-            logText.Add(my+str);
+            string prefix = string.Format ("{0}:", logLineCount);
+            logText.Add(prefix+str);
             if (logText.Count() > g.gameID)
                 logText.RemoveAt(0);
-            value++;
+            logLineCount++;
         }
 
-        private static int value = 0;
+        private static int logLineCount = 0;
 
         public static FSMStatus status = FSMStatus.FSM_INITIALIZE;
 

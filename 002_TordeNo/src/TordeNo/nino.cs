@@ -14,7 +14,7 @@ namespace TordeNo {
 		protected int speed = 1;
 		protected bool lookingLeft = false;
 		protected bool disableTendToCenter = false;
-		protected Anim anim = 0;
+		protected Anim anim = Anim.None;
 		public abstract void setAnimation(Anim _anim, bool forceSet);
 		protected AnimPlayer animPlayer = new AnimPlayer();
 
@@ -51,13 +51,13 @@ namespace TordeNo {
 		}
 
 		public void fixAnimationAfterTombstone() {
-			// Restores the saved player position but borrows sprites from a fresh setAnimation,
-			// since they are not restored with the saved player.
-			AnimPlayer dummyPlayer = animPlayer;
+			// Keeps the restored AnimPlayer's frame and timing but borrows sprites from a fresh
+			// setAnimation, since sprites are not saved with it.
+			AnimPlayer restoredAnimPlayer = animPlayer;
 			animPlayer = new AnimPlayer();
 			setAnimation(anim, true);
-			dummyPlayer.animSprites = animPlayer.animSprites;
-			animPlayer = dummyPlayer;
+			restoredAnimPlayer.animSprites = animPlayer.animSprites;
+			animPlayer = restoredAnimPlayer;
 			// Removing first keeps the handler from being attached twice if the event survived the
 			// restore.
 			animPlayer.ChangedFrame -= checkAnimationChangedFrame;

@@ -22,11 +22,11 @@ namespace TordeNo.Gui
 		{
 			if (forcedOption != null)
 			{
-				RtMenuOption dd = getMenuOptionByName(options, forcedOption);
-				if (dd != null)
+				RtMenuOption forced = getMenuOptionByName(options, forcedOption);
+				if (forced != null)
 				{
-					vPos.setNewTarget(dd.vCenter, forcedImmediateSet ? 0 : 250);
-					vSize.setNewTarget(dd.vSize, forcedImmediateSet ? 0 : 250);
+					vPos.setNewTarget(forced.vCenter, forcedImmediateSet ? 0 : 250);
+					vSize.setNewTarget(forced.vSize, forcedImmediateSet ? 0 : 250);
 					forcedOption = null;
 				}
 			}
@@ -121,11 +121,11 @@ namespace TordeNo.Gui
 				// A null id ends the list; options after it are never considered.
 				if (opt.id == null) break;
 				
-				Vector2 otherDiv = opt.vCenter;
-				if (dir == PadKey.Up && pos.Y <= otherDiv.Y) continue;
-				if (dir == PadKey.Down && pos.Y >= otherDiv.Y) continue;
-				if (dir == PadKey.Left && pos.X <= otherDiv.X) continue;
-				if (dir == PadKey.Right && pos.X >= otherDiv.X) continue;
+				Vector2 optionCenter = opt.vCenter;
+				if (dir == PadKey.Up && pos.Y <= optionCenter.Y) continue;
+				if (dir == PadKey.Down && pos.Y >= optionCenter.Y) continue;
+				if (dir == PadKey.Left && pos.X <= optionCenter.X) continue;
+				if (dir == PadKey.Right && pos.X >= optionCenter.X) continue;
 				
 				if (discard45degrees)
 				{
@@ -133,13 +133,13 @@ namespace TordeNo.Gui
 					// (150,50) is dropped (dx 150 > dy 50).
 					if (
 						   (dir == PadKey.Up || dir == PadKey.Down) 
-						&& Math.Abs(pos.X - otherDiv.X) > Math.Abs(pos.Y - otherDiv.Y)) continue;
+						&& Math.Abs(pos.X - optionCenter.X) > Math.Abs(pos.Y - optionCenter.Y)) continue;
 					if (
 					    	(dir == PadKey.Left || dir == PadKey.Right)
-					    && Math.Abs(pos.X - otherDiv.X) < Math.Abs(pos.Y - otherDiv.Y)) continue;
+					    && Math.Abs(pos.X - optionCenter.X) < Math.Abs(pos.Y - optionCenter.Y)) continue;
 				}
 				
-				float delta = Vector2.Distance(pos, otherDiv);
+				float delta = Vector2.Distance(pos, optionCenter);
 				if (bestMatchPos == -1 || delta < minDelta)
 				{
 					bestMatchPos = i;
@@ -173,12 +173,12 @@ namespace TordeNo.Gui
 			for (int i = 0; i < options.Count(); i++)
 			{
 				if (options[i].id == null) break;
-				Vector2 otherDiv = options[i].vCenter;
+				Vector2 optionCenter = options[i].vCenter;
 				
 				// Squared distance is enough to compare, so no square root is needed.
 				float currDist = 
-						Tools.sqr(otherDiv.X - p.X) 
-					    + Tools.sqr(otherDiv.Y - p.Y);
+						Tools.sqr(optionCenter.X - p.X) 
+					    + Tools.sqr(optionCenter.Y - p.Y);
 				
 				if (bestMatchPos == -1 || currDist < dist)
 				{

@@ -4,7 +4,7 @@ using Snippets;
 
 namespace TordeNo.Gui2
 {
-	class InvisibleButton_renamed
+	class InvisibleButton
 	{
 		/// <summary>
 		/// Does nothing in this build, so the draw flag has no effect.

@@ -87,7 +87,7 @@ namespace TordeNo.Menu
 		{
 			int x, y;
 			int separ=100;
-            int pass = TordeNo.g.guiWidth;
+            int guiWidth = TordeNo.g.guiWidth;
 			for (y=0; y<3; y++) {
 				for (x=0; x<5; x++) {
 					int k=x+y*5+startPos;
@@ -97,7 +97,7 @@ namespace TordeNo.Menu
 
 					// Centres the five columns: with guiWidth 800 and separ 100, x runs from 200
 					// to 600.
-					int xPos = pass/2 + x*separ -(4*separ/2);
+					int xPos = guiWidth/2 + x*separ -(4*separ/2);
 					int yPos = 170+100*y;
 
 					bool locked = false;

@@ -76,19 +76,18 @@ namespace TordeNo.Menu
         void renderOptions(TordeNoTime gameTime)
         {
             int dy = 100;
-            // Despite its name, x0 is the base y coordinate: CONTINUE sits at 240 and PLAY/OPTIONS
-            // at 340.
-            int x0 = 240;
+            // y0 is the base y coordinate: CONTINUE sits at 240 and PLAY/OPTIONS at 340.
+            int y0 = 240;
             int xp = TordeNo.g.guiWidth / 4;
             int xo = TordeNo.g.guiWidth * 3 / 4;
 
             if (tombstoneAvailable)
             {
-				TordeNo.Gui.OptionButton.drawButton("tombstone", "CONTINUE GAME", xp, x0, Color.White, 430);
+				TordeNo.Gui.OptionButton.drawButton("tombstone", "CONTINUE GAME", xp, y0, Color.White, 430);
             }
 
-            TordeNo.Gui.OptionButton.drawButton("play", "PLAY", xp, x0 + dy);
-			TordeNo.Gui.OptionButton.drawButton("options", "OPTIONS", xo, x0 + dy);
+            TordeNo.Gui.OptionButton.drawButton("play", "PLAY", xp, y0 + dy);
+			TordeNo.Gui.OptionButton.drawButton("options", "OPTIONS", xo, y0 + dy);
 
             if (BeldaRexHelper.isConnected)
             {

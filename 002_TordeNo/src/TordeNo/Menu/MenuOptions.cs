@@ -50,7 +50,7 @@ namespace TordeNo.Menu
                 case "ctrl":
 					Sound.playSfx(Sound.accept);
 					// Only the first three ControlMethod values are reachable by cycling, so a
-					// Keyboard setting returns to value 0 on the next tap.
+					// Keyboard setting (3) goes to value 1, DragControl, on the next tap.
 					int maxControls = 3;
 					TordeNo.g.cfg.controlMethod = (ControlMethod)(((int)TordeNo.g.cfg.controlMethod + 1) % maxControls);
                     break;
@@ -76,17 +76,17 @@ namespace TordeNo.Menu
 			// drawn.
 			TordeNo.Gui.OptionButton.drawButton("sfx", string.Format("{0}: {1}/3", TordeNo.g.t("SFX"), TordeNo.g.cfg.soundSetting), mX, y0+dY*p++);
 			TordeNo.Gui.OptionButton.drawButton("snow", string.Format("{0}: {1}/2", TordeNo.g.t("SNOW"), TordeNo.g.cfg.snowSetting), startX, y0+dY*p);
-			string crtl;
+			string controlName;
 			switch (TordeNo.g.cfg.controlMethod) {
-				case ControlMethod.TouchControl1: crtl = TordeNo.g.tUP("Touch"); break;
-				case ControlMethod.TouchControl2: crtl = TordeNo.g.tUP("Drag"); break;
-				case ControlMethod.MixedControl: crtl = TordeNo.g.tUP("Mixed"); break;
-				case ControlMethod.Keyboard: crtl = TordeNo.g.tUP("Keyboard"); break;
+				case ControlMethod.TouchControl1: controlName = TordeNo.g.tUP("Touch"); break;
+				case ControlMethod.TouchControl2: controlName = TordeNo.g.tUP("Drag"); break;
+				case ControlMethod.MixedControl: controlName = TordeNo.g.tUP("Mixed"); break;
+				case ControlMethod.Keyboard: controlName = TordeNo.g.tUP("Keyboard"); break;
 				// Any value outside the listed cases is labelled as Drag.
-				default: crtl = TordeNo.g.tUP("Drag"); break;
+				default: controlName = TordeNo.g.tUP("Drag"); break;
 			}
 
-			TordeNo.Gui.OptionButton.drawButton("ctrl", string.Format("{0}: {1}", TordeNo.g.t("CONTROL"), crtl), mX, y0+dY*p++, Color.White, 400);
+			TordeNo.Gui.OptionButton.drawButton("ctrl", string.Format("{0}: {1}", TordeNo.g.t("CONTROL"), controlName), mX, y0+dY*p++, Color.White, 400);
 
 
             if (TordeNo.g.cfg.controlMethod == ControlMethod.MixedControl)

@@ -49,13 +49,13 @@ namespace TordeNo.Menu
 			if (isGameStart) {
                 // A new game resets InterPartida to three lives but carries over the help flags,
                 // which are set just before startGame is called.
-                InterPartida prevGameLives = TordeNo.g.interPartida;
+                InterPartida prevInterPartida = TordeNo.g.interPartida;
 
 				g.interPartida = new InterPartida();
 				g.interPartida.lives=3;
 
-				g.interPartida.removeHalfEnemies = prevGameLives.removeHalfEnemies;
-				g.interPartida.removeAllEnemies = prevGameLives.removeAllEnemies;
+				g.interPartida.removeHalfEnemies = prevInterPartida.removeHalfEnemies;
+				g.interPartida.removeAllEnemies = prevInterPartida.removeAllEnemies;
 
 				// Analytics event fires only for a player who has never played offline and has not
 				// reached any level yet.

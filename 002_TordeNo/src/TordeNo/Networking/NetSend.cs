@@ -16,7 +16,7 @@ namespace TordeNo.Networking
 		public static void hello()
 		{
 			KMLWriter kmlw = new KMLWriter(new MemoryStream());
-			kmlw.writeProperty("gameID", 16);
+			kmlw.writeProperty("gameID", g.gameID);
 			kmlw.writeProperty("version", 0);
 			kmlw.writeProperty("fv", Tools.getGameVersionString(true));
 			kmlw.writeProperty("device", string.Format("{0} {1}", PlatformInfo.getPhoneManufacturer(), PlatformInfo.getPhoneModel()));
@@ -64,7 +64,7 @@ namespace TordeNo.Networking
 			int logLevel = 0;
 
 			string str = string.Format("{0} {1} {2} {3} {4} {5}",
-			                           clickType, logLevel, 16, clickedGame, count, g.anonymousUserId);
+			                           clickType, logLevel, g.gameID, clickedGame, count, g.anonymousUserId);
 			NetThread.addRawDataMessage(NetThread.serverAddress + "logs/log2.php",
 			                            cpp.stringToBytes(str), NetFlags.RawDataSend);
 		}
