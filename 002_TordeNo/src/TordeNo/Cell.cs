@@ -551,17 +551,17 @@ namespace TordeNo{
 				switch(type)
 				{
 					case 0: //player
-						g.partida.player.pos.X = (int) realPos.X*32;
+						g.partida.player.pos.X = (int) realPos.X*g.GrSz;
 						// Positions are grid units times 32 pixels. Y is the bottom pixel of the
 						// cell. Example: row 2 gives 2*32+32-1 = 95.
-						g.partida.player.pos.Y = (int) realPos.Y*32+32-1;
+						g.partida.player.pos.Y = (int) realPos.Y*g.GrSz+g.GrSz-1;
 						g.partida.player.setAnimation(Anim.Stay,false);
 						break;
 					case 1: //gift1
 							GoldObject gold1 = new GoldObject();
 							// Objects are centred horizontally in their cell, with the +16.
-							gold1.pos.X = (int) realPos.X*32 + 32/2;
-							gold1.pos.Y = (((int)realPos.Y)+1)*32-1;
+							gold1.pos.X = (int) realPos.X*g.GrSz + g.GrSz/2;
+							gold1.pos.Y = (((int)realPos.Y)+1)*g.GrSz-1;
 							gold1.giftColor = Snippets.cpp.randBetween(0,3);
 							gold1.setAnimation(Anim.Stay);
 							gameObjectList.Add(gold1);
@@ -569,16 +569,16 @@ namespace TordeNo{
 						break;
 					case 2: //gift2
 							GoldObject2 gold2 = new GoldObject2();
-							gold2.pos.X = (int) realPos.X*32 + 32/2;
-							gold2.pos.Y = (((int) realPos.Y)+1)*32-1;
+							gold2.pos.X = (int) realPos.X*g.GrSz + g.GrSz/2;
+							gold2.pos.Y = (((int) realPos.Y)+1)*g.GrSz-1;
 							gold2.setAnimation(Anim.Stay);
 							gameObjectList.Add(gold2);
 							treasuresInLevel++;
 						break;
 					case 3: //enemy
 							Enemy enemy = new Enemy();
-							enemy.pos.X = (int) realPos.X*32 + 32/2;
-							enemy.pos.Y = (int) (realPos.Y+1)*32-1;
+							enemy.pos.X = (int) realPos.X*g.GrSz + g.GrSz/2;
+							enemy.pos.Y = (int) (realPos.Y+1)*g.GrSz-1;
 							enemy.setAnimation(Anim.Stay,false);
 							enemy.initializeTargetCell();
 							enemyList.Add(enemy);

@@ -818,7 +818,7 @@ namespace TordeNo
         public void killEnemy()
         {
             Point currCell = getCellPos();
-            ParticleManager.addExplosion(new Vector2(pos.X, pos.Y), currCell.Y * 32);
+            ParticleManager.addExplosion(new Vector2(pos.X, pos.Y), currCell.Y * g.GrSz);
             if (grabbedTreasure != null)
             {
                 dropTreasure(0);
@@ -827,9 +827,9 @@ namespace TordeNo
             // bound is taken as exclusive, matching its use with 4 choices in
             // goRandomValidPosition.
             Point appearPoint = g.level.appearPoints.ToList()[cpp.randBetween(0, g.level.appearPoints.Count())];
-            pos.X = appearPoint.X * 32 + 16;
+            pos.X = appearPoint.X * g.GrSz + 16;
             // The bottom pixel of the appear point's row, as X is its cell's middle.
-            pos.Y = appearPoint.Y * 32 + 32 - 1;
+            pos.Y = appearPoint.Y * g.GrSz + g.GrSz - 1;
             deadCount = 1;
             // The kill counter is capped at three times the level's enemy count.
             if (g.partida.killedThisLevel < g.level.enemyCount * 3)
@@ -841,8 +841,8 @@ namespace TordeNo
         bool tryToRespawn()
         {
             Point playerPos = g.partida.player.pos;
-            int dx = Math.Abs(playerPos.X - pos.X) / 32;
-            int dy = Math.Abs(playerPos.Y - pos.Y) / 32;
+            int dx = Math.Abs(playerPos.X - pos.X) / g.GrSz;
+            int dy = Math.Abs(playerPos.Y - pos.Y) / g.GrSz;
 
             // Respawn is refused while the player is within 8 cells horizontally and 6 vertically;
             // e.g. a 200 pixel horizontal gap gives dx = 6 and blocks the respawn if dy is under

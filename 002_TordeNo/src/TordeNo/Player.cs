@@ -349,10 +349,10 @@ namespace TordeNo
             // Cells are 32 px wide. When the hero stands within 8 px of the edge he faces, he may
             // dig the stone straight below him, as long as the cell below behind him holds him up
             // (a wall or stairs).
-            if (lookingLeft && ((pos.X %32) >= 24))
+            if (lookingLeft && ((pos.X %g.GrSz) >= 24))
                 specialDigLogic = true;
 
-            if (!lookingLeft && ((pos.X%32) <= 8))
+            if (!lookingLeft && ((pos.X%g.GrSz) <= 8))
                 specialDigLogic = true;
 
             if (specialDigLogic)
@@ -368,9 +368,9 @@ namespace TordeNo
                             // hole so he does not drop into it. For example, facing left at x=90
                             // moves him to 96.
                             if (lookingLeft)
-                                pos.X += 32 - (pos.X % 32);
+                                pos.X += g.GrSz - (pos.X % g.GrSz);
                             else
-                                pos.X -= pos.X % 32;
+                                pos.X -= pos.X % g.GrSz;
 
                             return;
                         }

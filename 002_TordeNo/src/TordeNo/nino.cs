@@ -88,15 +88,15 @@ namespace TordeNo {
 			Point p = GTools.realPositionToCellPosition(pos.X, pos.Y + 16);
 			// Snaps to the last pixel row of the cell above the one 16 pixels below; e.g. Y 70
 			// gives cell 2 and Y 63.
-			pos.Y= (p.Y * 32) - 1;
+			pos.Y= (p.Y * g.GrSz) - 1;
 		}
 
 		protected bool almostOnEarthLevel(int dst, bool checkUp = true, bool checkDown = true) {
 			// Residue within dst of a cell boundary from either side counts as level; speed is
 			// used as the tolerance.
-			int residue = pos.Y % 32;
+			int residue = pos.Y % g.GrSz;
 			if (checkUp && residue <= dst) { return true; }
-			if (checkDown && residue >= (32 - dst)) { return true; }
+			if (checkDown && residue >= (g.GrSz - dst)) { return true; }
 			return false;
 		}
 
@@ -143,7 +143,7 @@ namespace TordeNo {
 		}
 
 		protected bool isCellCentered(int delta = 2) {
-			int residue = pos.X % 32;
+			int residue = pos.X % g.GrSz;
 			// Centered means within delta of pixel 16 of the cell; with delta 2, residues 14 to
 			// 18.
 			if (System.Math.Abs(16 - residue) <= delta) { return true; }
@@ -151,14 +151,14 @@ namespace TordeNo {
 		}
 
 		protected bool isYCellCentered(int delta = 2) {
-			int residue = pos.Y % 32;
-			if (residue >= (32-delta)) { return true; }
+			int residue = pos.Y % g.GrSz;
+			if (residue >= (g.GrSz-delta)) { return true; }
 			return false;
 		}
 
 		protected void tendToCenter(int speed) {
 			if (disableTendToCenter) { return; }
-			int residue = pos.X % 32;
+			int residue = pos.X % g.GrSz;
 			// Moves one pixel per call whatever the speed argument.
 			if (residue < 16) { pos.X++; }
 			if (residue > 16) { pos.X--; }
@@ -173,7 +173,7 @@ namespace TordeNo {
 
 
 			// Looks one pixel above the cell above the current one.
-			p = GTools.realPositionToCellPosition(pos.X, pos.Y - 32 - 1);
+			p = GTools.realPositionToCellPosition(pos.X, pos.Y - g.GrSz - 1);
 			Cell next = g.level.getCellAt(p);
 
 			if (Cell.isStairs(past) || Cell.isStairs(next)) {
@@ -195,7 +195,7 @@ namespace TordeNo {
 			Cell past = g.level.getCellAt(new Point(p.X, p.Y));
 			if (Cell.isWall(past)) { return false; }
 
-			p = GTools.realPositionToCellPosition(pos.X, pos.Y + 32 - 1);
+			p = GTools.realPositionToCellPosition(pos.X, pos.Y + g.GrSz - 1);
 			Cell next = g.level.getCellAt(new Point(p.X, p.Y));
 			
 			p = GTools.realPositionToCellPosition(pos.X, pos.Y - 16);
