@@ -17,7 +17,7 @@ namespace TordeNo {
 /// or, for an exit ad, exits.
 /// </summary>
 internal class OwnAdsRenderer : OwnAdsControlHelper {
-	bool dummySentException = false;
+	bool sentException = false;
 
 	public OwnAdsRenderer(AdElement ad, bool _isExitAd) {
 		this.ad = ad;
@@ -77,8 +77,8 @@ internal class OwnAdsRenderer : OwnAdsControlHelper {
 			// Any drawing failure behaves like a back press so the player is not left stuck on a
 			// broken ad; only the first failure is logged.
 			g.backPressed = true;
-			if(!dummySentException) {
-				dummySentException = true;
+			if(!sentException) {
+				sentException = true;
 				NetSend.debugLog(-1, CrashReportHelper.getStackTrace(e), "DEBUG_LOG");
 			}
 		}
