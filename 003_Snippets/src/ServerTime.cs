@@ -64,17 +64,7 @@ public static class ServerTime {
     }
 
     public static string getServerTimeAsSQLString() {
-        //get elapsed seconds from the time
-        //system was initialized
-        TimeSpan elapsedTime = Stopwatch.GetElapsedTime(phoneRelativeStartTime);
-
-        DateTime serverNow = serverStartTime.Add(elapsedTime);
-
-        // Elapsed time is computed before this check; when uninitialized the result is simply
-        // replaced by device time.
-        if (initialized == false) {
-            serverNow = DateTime.Now;
-        }
+        DateTime serverNow = getServerTime();
         // Uses slashes rather than the dashes setServerTime parses, so this text cannot be fed
         // back into it.
         return String.Format("{0:0000}/{1:00}/{2:00} {3:00}:{4:00}:{5:00}",
