@@ -68,14 +68,7 @@ namespace TordeNo
 		}
 		public static Point realPositionToCellPosition(Point pos)
 		{
-			Point retu = new Point();
-			retu.X = pos.X / g.GrSz;
-			retu.Y = pos.Y / g.GrSz;
-			if(pos.X < 0 && pos.X % g.GrSz != 0)
-			{
-				--retu.X;
-			}
-			return retu;
+			return realPositionToCellPosition(pos.X, pos.Y);
 		}
 		
 		public static Point realPositionToCellPosition(int x, int y)
